@@ -1347,7 +1347,7 @@ namespace Transaction_Email
                 return;
             }
 
-            if (_config.ApplicationPath != string.Empty)
+            if (_config.ApplicationDataPath != string.Empty)
             {
                 //reset progress display ready for background action
                 this.ToolStripStatusLabel1.Text = Transaction_Email.Properties.Resources.CollectingOutgoing;

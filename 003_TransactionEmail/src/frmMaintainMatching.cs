@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Sage.Data.Tmail;
 using Sage.Data.Tmail.TmailTableAdapters;
 using Sage.Business.SDO;
+using Enums = Sage.Data.Tmail.Enums;
 
 namespace Transaction_Email
 {

@@ -83,7 +83,7 @@ namespace Transaction_Email
 			double _sagePrice, _sageSalePrice, _diff = 0.0;
 
 			Sage.Business.SDO.SageMap _actSage = new Sage.Business.SDO.SageMap(_config);
-			_actSage.FindProduct(((Sage.Business.SDO.MsgTransactionLine)_currencyManger.Current).Product.SageCode);
+			_actSage.GetProduct(((Sage.Business.SDO.MsgTransactionLine)_currencyManger.Current).Product.SageCode);
 			// Invoices compare against the supplier cost price, and all other types against the
 			// customer sale price.
 			if (_transactionDetails.TransactionType == Sage.Data.Tmail.Enums.eMsgTypeID.TMAILID_INVOICE)

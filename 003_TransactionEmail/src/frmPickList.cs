@@ -76,7 +76,7 @@ namespace Transaction_Email
                     return ConfigurationSettings.TransmissionMethod.Unknown;
                 }
                 
-                // The first character flags email and the second flags fax, and email wins when
+                // The first character flags email and the second flags folder (Fax), and email wins when
                 // both are set: "YY" and "YN" give Email, "NY" gives Fax, "NN" gives Unknown.
                 if (_selectedTransmission.Substring(0, 1) == "Y")
                 {
@@ -204,7 +204,7 @@ namespace Transaction_Email
                 _selectedCode = dgvPickList.Rows[dgvPickList.CurrentCell.RowIndex].Cells["colMapId"].Value.ToString().Trim();
                 _selectedName = dgvPickList.Rows[dgvPickList.CurrentCell.RowIndex].Cells["colName"].Value.ToString().Trim();
                 _selectedSageCode = dgvPickList.Rows[dgvPickList.CurrentCell.RowIndex].Cells["colSageCode"].Value.ToString().Trim();
-                _selectedTransmission = dgvPickList.Rows[dgvPickList.CurrentCell.RowIndex].Cells["colTransmissionString"].Value.ToString().Trim();
+                _selectedTransmission = dgvPickList.Rows[dgvPickList.CurrentCell.RowIndex].Cells["colTransmissionString"].Value.ToString();
                 // Only supplier mappings fill the nominal code; for customers it stays as it was.
                 if (_mapType == Sage.Data.Tmail.Enums.eMapType.Supplier)
                 {
