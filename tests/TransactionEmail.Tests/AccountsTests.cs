@@ -1,0 +1,139 @@
+using System;
+using System.IO;
+using System.Runtime.CompilerServices;
+using Sage.Business.SDO;
+using Sage.Data.Tmail;
+using Xunit;
+
+namespace TransactionEmail.Tests
+{
+    /// <summary>
+    /// The accounts data objects, on a fresh copy of the demo company for each test.
+    /// </summary>
+    public class AccountsTests : IDisposable
+    {
+        private readonly string _company = Path.Combine(Path.GetTempPath(), "accountstests-" + Guid.NewGuid().ToString("N"));
+
+        public AccountsTests()
+        {
+            Directory.CreateDirectory(_company);
+            string demo = Path.Combine(Path.GetDirectoryName(SourcePath()), "../../stubs/AccountsData/Demo");
+            foreach (string file in Directory.GetFiles(demo))
+            {
+                File.Copy(file, Path.Combine(_company, Path.GetFileName(file)));
+            }
+        }
+
+        public void Dispose()
+        {
+            SDOConnectionFactory.DisposeConnection(_company);
+            Directory.Delete(_company, true);
+        }
+
+        [Fact]
+        public void LookupsFindKnownCodesOnly()
+        {
+            SDOCustomers customers = new SDOCustomers(_company);
+            Assert.True(customers.Find("part01", false));
+            Assert.Equal("Partner Supplies Ltd", customers.Customer.Name);
+            Assert.Equal("Unit 4, Mill Lane\r\nLeeds\r\nLS1 4AB", customers.Customer.FullAddress);
+            Assert.Equal(3749.60m, customers.Customer.CreditRemaining);
+            Assert.False(customers.Find("NOBODY", false));
+            Assert.Null(customers.Customer);
+
+            SDOSuppliers suppliers = new SDOSuppliers(_company);
+            Assert.True(suppliers.Find("OFF01", false));
+            Assert.Equal("7500", suppliers.Supplier.DefaultNLCode);
+            Assert.False(suppliers.Find("EURO01", false));
+
+            SDONominalAccounts nominals = new SDONominalAccounts(_company);
+            Assert.True(nominals.Find("4000", false));
+            Assert.Equal("Sales", nominals.NominalAccount.AccountName);
+            Assert.False(nominals.Find("9999", false));
+
+            SDOProducts products = new SDOProducts(_company);
+            Assert.True(products.Find("WIDGET", false));
+            Assert.Equal(100, products.Product.QuantityFreeStock);
+            Assert.False(products.Find("", false));
+        }
+
+        [Fact]
+        public void PricesComeWithTheirBandAndConvertToTheTransactionCurrency()
+        {
+            SDOProducts products = new SDOProducts(_company);
+            SDOCustomers customers = new SDOCustomers(_company);
+            SDOSuppliers suppliers = new SDOSuppliers(_company);
+            string band;
+
+            customers.Find("PART01", false);
+            products.Find("BOLT10", false);
+            Assert.Equal(0.30, customers.Customer.GetProductSalePrice(products.Product, false, "GBP", out band));
+            Assert.Equal("S", band);
+            products.Find("WIDGET", false);
+            Assert.Equal(5.40, customers.Customer.GetProductSalePrice(products.Product, false, "EUR", out band));
+            Assert.Equal("C", band);
+
+            customers.Find("EURO01", false);
+            Assert.Equal(6.90, customers.Customer.GetProductSalePrice(products.Product, true, "EUR", out band));
+            Assert.Equal(string.Empty, band);
+            Assert.Throws<InvalidOperationException>(() => customers.Customer.GetProductSalePrice(products.Product, true, "USD", out band));
+
+            suppliers.Find("PART01", false);
+            Assert.Equal(3.75, products.Product.GetProductCostPrice(suppliers.Supplier, false, "GBP", out band));
+            Assert.Equal("S", band);
+        }
+
+        [Fact]
+        public void DocumentsAreNumberedInTurnAndKeptInTheCompanyFile()
+        {
+            SDOConnection connection = SDOConnectionFactory.GetInstance(_company);
+            Assert.Equal(1, connection.AddDocument(Order("PART01", "WIDGET")));
+            Assert.Equal(2, connection.AddDocument(Order("PART01", "BOLT10")));
+            Assert.Throws<InvalidOperationException>(() => connection.AddDocument(Order("NOBODY", "WIDGET")));
+            Assert.Throws<InvalidOperationException>(() => connection.AddDocument(Order("PART01", "NOTHING")));
+            SDODocument purchase = new SDODocument { Type = SDODocumentType.PurchaseInvoice, AccountRef = "OFF01" };
+            purchase.Lines.Add(new SDODocumentLine { NominalCode = "7500", TaxCode = 1, Quantity = 1, UnitPrice = 12.5 });
+            Assert.Equal(1, connection.AddDocument(purchase));
+
+            SDOConnectionFactory.DisposeConnection(_company);
+            SDODocument order = SDOConnectionFactory.GetInstance(_company).GetDocument(SDODocumentType.SalesOrder, 2);
+            Assert.Equal("BOLT10", order.Lines[0].ProductCode);
+            Assert.Equal(2.5, order.Lines[0].Quantity);
+            Assert.Null(SDOConnectionFactory.GetInstance(_company).GetDocument(SDODocumentType.SalesOrder, 3));
+
+            AccountsApplication application = new AccountsApplication(new ConfigurationSettings(_company));
+            Assert.True(application.Line50Present());
+            Assert.True(application.ShowOrder(2));
+            Assert.False(application.ShowInvoice(2));
+        }
+
+        [Fact]
+        public void TaxCodeMapRowsCarryTheAccountsRatesAndTheirMappingCode()
+        {
+            SDOSetup setup = SDOSetupFactory.GetInstance(_company);
+            TaxCodeMap standard = new TaxCodeMap(1, "ZEZ", setup);
+            Assert.Equal(20m, standard.Rate);
+            Assert.Equal(TaxCodeMap.eMappingType.Exempt, standard.MapType);
+            standard.MapType = TaxCodeMap.eMappingType.Lower;
+            Assert.Equal('L', standard.MappingCode);
+
+            // Past the end of a short mapping the rate decides.
+            Assert.Equal('S', new TaxCodeMap(5, "ZEZ", setup).MappingCode);
+            Assert.Equal('Z', new TaxCodeMap(9, null, setup).MappingCode);
+            Assert.True(new TaxCodeMap(4, "", setup).IsECSale);
+            Assert.Equal("T1 20.00% Standard rate", setup.TaxCodeStr(1));
+        }
+
+        private static SDODocument Order(string account, string product)
+        {
+            SDODocument order = new SDODocument { Type = SDODocumentType.SalesOrder, AccountRef = account, Reference = "PO-1" };
+            order.Lines.Add(new SDODocumentLine { ProductCode = product, TaxCode = 1, Quantity = 2.5, UnitPrice = 6 });
+            return order;
+        }
+
+        private static string SourcePath([CallerFilePath] string path = "")
+        {
+            return path;
+        }
+    }
+}
