@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Sage.PI.Client.Controllers;
 using Sage.PI.Client.Extensions;
 using Sage.PI.Client.Helpers;
+using Sage.PI.Client.Implementations;
 using Sage.PI.Client.Interfaces;
 using Sage.PI.Client.Models.Account;
 using Sage.PI.Client.Models.Company;
