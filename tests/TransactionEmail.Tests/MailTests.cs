@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using MailStore;
+using Sage.Business.Tmail;
+using Sage.Data.Tmail;
 using Sage.Interop;
 using Xunit;
 
@@ -86,6 +88,16 @@ namespace TransactionEmail.Tests
                 Assert.True(outlook.IsFolderType("Inbox/Processed", OutlookInterop.OlItemType.olMailItem));
                 Assert.False(outlook.IsFolderType("Contacts", OutlookInterop.OlItemType.olMailItem));
             }
+        }
+
+        [Fact]
+        public void ProfilesComeFromTheMailStore()
+        {
+            Assert.Equal(new[] { "Demo", "Partner" }, new ConfigurationSettings(_store).GetProfiles());
+            Assert.True(CheckConfig.CheckProfile("Partner"));
+            Assert.False(CheckConfig.CheckProfile(""));
+            Environment.SetEnvironmentVariable(MailSession.RootVariable, null);
+            Assert.Empty(new ConfigurationSettings(_store).GetProfiles());
         }
 
         private static string SourcePath([CallerFilePath] string path = "")

@@ -83,7 +83,13 @@ namespace Sage.Business.Tmail
             }
         }
 
-        // CheckProfile(string mapiProfile) belongs here; it comes with the mail client.
+        /// <summary>
+        /// True when the mail client has the profile mapiProfile.
+        /// </summary>
+        public static bool CheckProfile(string mapiProfile)
+        {
+            return Array.IndexOf(Sage.Interop.OutlookInterop.GetProfiles(), mapiProfile) >= 0;
+        }
 
         /// <summary>
         /// Checks the whole configuration.

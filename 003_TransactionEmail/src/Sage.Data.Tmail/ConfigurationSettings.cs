@@ -135,6 +135,8 @@ namespace Sage.Data.Tmail
 
         public string MAPIProfile { get { return Get("MAPIProfile"); } set { Set("MAPIProfile", value); } }
         public string MAPIPassword { get { return Get("MAPIPassword"); } set { Set("MAPIPassword", value); } }
+        /// <summary>Names of the mail client's profiles; empty, never null, when there are none.</summary>
+        public string[] GetProfiles() { return Sage.Interop.OutlookInterop.GetProfiles(); }
         public string MailFolder { get { return Get("MailFolder"); } set { Set("MailFolder", value); } }
         public string MailFolderID { get { return Get("MailFolderID"); } set { Set("MailFolderID", value); } }
         public string MoveToFolder { get { return Get("MoveToFolder"); } set { Set("MoveToFolder", value); } }
