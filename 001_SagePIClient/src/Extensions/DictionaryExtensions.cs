@@ -11,9 +11,9 @@ namespace Sage.PI.Client.Extensions
             {
                 return string.Empty;
             }
-            // Entries with an empty key are dropped. Keys and values are joined as-is without URL
-            // encoding, and a null dictionary gives an empty string.
-            return string.Join("&", queryParams.Where(x => !string.IsNullOrEmpty(x.Key)).Select(p => $"{p.Key}={p.Value}"));
+            // Entries with an empty key are dropped. Keys and values are URL-encoded (a null value
+            // as empty), and a null dictionary gives an empty string.
+            return string.Join("&", queryParams.Where(x => !string.IsNullOrEmpty(x.Key)).Select(p => $"{System.Uri.EscapeDataString(p.Key)}={System.Uri.EscapeDataString(p.Value ?? string.Empty)}"));
         }
 
         /// <summary>
