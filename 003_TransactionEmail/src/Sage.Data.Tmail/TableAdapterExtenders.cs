@@ -96,6 +96,12 @@ namespace Sage.Data.Tmail
         public CustomerProdMappingTableAdapterExtender(string connectionString) : base(connectionString)
         {
         }
+
+        /// <summary>The product matches of a customer account, by the customer's product code.</summary>
+        public Tmail.CustProdMappingDataTable GetDataByCustomerCode(string customerCode)
+        {
+            return Fill(SelectSql + " WHERE t.CustomerCode = @p0 ORDER BY t.ProductCode", customerCode);
+        }
     }
 
     /// <summary>
@@ -105,6 +111,12 @@ namespace Sage.Data.Tmail
     {
         public SupplierProdMappingTableAdapterExtender(string connectionString) : base(connectionString)
         {
+        }
+
+        /// <summary>The product matches of a supplier account, by the supplier's product code.</summary>
+        public Tmail.SupplierProdMappingDataTable GetDataBySupplierCode(string supplierCode)
+        {
+            return Fill(SelectSql + " WHERE t.SupplierCode = @p0 ORDER BY t.ProductCode", supplierCode);
         }
     }
 }
