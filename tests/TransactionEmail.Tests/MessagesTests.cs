@@ -143,6 +143,10 @@ namespace TransactionEmail.Tests
             Assert.Equal("3 of 3 lines unmatched", loaded.ProductMapStatus);
             Assert.Equal(Sample("order"), loaded.HermesXMLDoc);
             Assert.True(loaded.CanMap && loaded.CanReject && !loaded.CanSend);
+            _config.HTMLFormat = ConfigurationSettings.HTMLView.OneLink;
+            string page = File.ReadAllText(loaded.HTMLPath);
+            Assert.Contains("PS-GASKET-7", page);
+            Assert.DoesNotContain("BOLT10", page);
             Assert.Equal(0, new MessageRecord(9999, _config).MessageID);
 
             MessageRecord earlier = Record(Sample("invoice"), new DateTime(2024, 3, 1));
@@ -208,6 +212,22 @@ namespace TransactionEmail.Tests
             List<string> warnings = new List<string>();
             Assert.Equal(1, Record(order.ToXMLString(_config), DateTime.Now).GetWarnings(ref warnings));
             Assert.Contains("Line 3 (BOLT10)", warnings[0]);
+        }
+
+        [Fact]
+        public void SendWritesIntoTheExportFolderAndNeedsAnAddressToMail()
+        {
+            MessageRecord record = Record(Sample("order"), DateTime.Now);
+            record.Location = eLocation.Outbox;
+            _config.TransmissionOutgoing = ConfigurationSettings.TransmissionMethod.Email;
+            Assert.False(record.Send());
+            Assert.Equal(eLocation.Outbox, record.Location);
+
+            _config.TransmissionOutgoing = ConfigurationSettings.TransmissionMethod.Folder;
+            _config.ExportFolder = Path.Combine(_company, "Export");
+            Assert.True(record.Send());
+            Assert.Equal(Sample("order"), File.ReadAllText(Path.Combine(_config.ExportFolder, "Message" + record.MessageID + ".xml")));
+            Assert.Equal(eLocation.Sent, new MessageRecord(record.MessageID, _config).Location);
         }
 
         private MessageRecord Record(string xml, DateTime date)

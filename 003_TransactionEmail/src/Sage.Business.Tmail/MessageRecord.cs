@@ -9,6 +9,7 @@ using Sage.Business.SDO;
 using Sage.Data.Tmail;
 using Sage.Data.Tmail.Enums;
 using Sage.Data.Tmail.TmailTableAdapters;
+using Sage.Interop;
 using TmailData = Sage.Data.Tmail.Tmail;
 
 namespace Sage.Business.Tmail
@@ -366,11 +367,42 @@ namespace Sage.Business.Tmail
         }
 
         /// <summary>
-        /// Sends the message by email or into the export folder, as TransmissionOutgoing says.
+        /// Sends HermesXMLDoc as TransmissionOutgoing says: mailed to To (subject and body default to MsgSubject and
+        /// MsgBody), or written into ExportFolder. A sent record moves to Sent and logs the event.
         /// </summary>
+        /// <returns>False, with the record unchanged, when it cannot be sent.</returns>
         public bool Send()
         {
-            throw new NotImplementedException("Sending messages is not available yet.");
+            string name = "Message" + MessageID.ToString(CultureInfo.InvariantCulture) + ".xml";
+            try
+            {
+                if (_config.TransmissionOutgoing == ConfigurationSettings.TransmissionMethod.Email && To != string.Empty)
+                {
+                    using (OutlookInterop mail = new OutlookInterop(_config.MAPIProfile, _config.MAPIPassword))
+                    {
+                        mail.SendMail(To, Subject != string.Empty ? Subject : _config.MsgSubject,
+                            Body != string.Empty ? Body : _config.MsgBody, name, HermesXMLDoc);
+                    }
+                }
+                else if (_config.TransmissionOutgoing == ConfigurationSettings.TransmissionMethod.Folder && _config.ExportFolder != string.Empty)
+                {
+                    Directory.CreateDirectory(_config.ExportFolder);
+                    File.WriteAllText(Path.Combine(_config.ExportFolder, name), HermesXMLDoc);
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            catch (Exception ex)
+            {
+                Errors.WriteLog("Error in MessageRecord.Send: " + ex.Message, Errors.eTraceLevel.IError);
+                return false;
+            }
+            Location = eLocation.Sent;
+            SaveToDatabase();
+            SaveEventToDatabase(eEventLog.MessageSent, To);
+            return true;
         }
 
         /// <summary>
