@@ -75,6 +75,9 @@ namespace Transaction_Email
             //
             // Required for Windows Form Designer support
             //
+            // Mono sizes a form with no control box as captionless while its Text is empty and keeps that size
+            // once the Text is set, which cuts off the bottom of the dialog; giving it a caption first avoids that.
+            this.Text = " ";
             InitializeComponent();
             _mapType = MapType;
             _config = Config;

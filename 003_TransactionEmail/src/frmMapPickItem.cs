@@ -66,7 +66,8 @@ namespace Transaction_Email
             btnCancel.DialogResult = DialogResult.Cancel;
             btnCancel.SetBounds(347, 230, 75, 23);
 
-            Controls.AddRange(new Control[] { _lvwItems, lblSearch, _txtSearch, btnOK, btnCancel });
+            // The search box comes first so that it has the focus when the list opens.
+            Controls.AddRange(new Control[] { _txtSearch, _lvwItems, lblSearch, btnOK, btnCancel });
             AcceptButton = btnOK;
             CancelButton = btnCancel;
         }
