@@ -16,7 +16,8 @@ namespace TransactionEmail.Tests
     /// Customer and supplier matching as a user does it (run under xvfb-run), on a fresh copy of the demo company
     /// with two supplier partners and one customer partner already matched.
     /// </summary>
-    [Collection("WinForms")]
+    // In the options dialog tests' collection, so that no two tests drive forms at once.
+    [Collection("MailStore")]
     public class MatchingDialogTests : IDisposable
     {
         private readonly string _company = Path.Combine(Path.GetTempPath(), "matchingtests-" + Guid.NewGuid().ToString("N"));
