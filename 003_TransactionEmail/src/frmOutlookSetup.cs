@@ -404,7 +404,7 @@ namespace Transaction_Email
 						}
 						// The folder properties were set on _config directly, and this is used to
 						// refresh the bound name and ID text boxes from it.
-						this.BindingContext[_config].ResumeBinding();
+						foreach(Binding binding in this.BindingContext[_config].Bindings) binding.ReadValue();
 						objOutlook.Dispose();
 					}
 					else
