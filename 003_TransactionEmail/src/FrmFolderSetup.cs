@@ -189,9 +189,13 @@ namespace Transaction_Email
             if (!result.IsFolderValid)
             {
                 MessageBox.Show(Resources.InvalidFolderConfig, Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                // Finish carries DialogResult.OK, so the form would close on its own. Resetting to
-                // None keeps the wizard open after an invalid-folder warning.
+                // Finish sets DialogResult.OK only once the folders are valid, so the wizard stays
+                // open after an invalid-folder warning.
                 DialogResult = DialogResult.None;
+            }
+            else
+            {
+                DialogResult = DialogResult.OK;
             }
         }
         #endregion Wizard Controls
@@ -452,7 +456,6 @@ namespace Transaction_Email
             // btnFinish
             // 
             this.btnFinish.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-            this.btnFinish.DialogResult = DialogResult.OK;
             this.btnFinish.Location = new Point(316, 282);
             this.btnFinish.Name = "btnFinish";
             this.btnFinish.Size = new Size(75, 23);

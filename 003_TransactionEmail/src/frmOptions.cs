@@ -130,14 +130,15 @@ namespace Transaction_Email
             if ((!(myValid.IsEmailValid) || !(myValid.IsAllValid)))
             {
                 MessageBox.Show(string.Format(Resources.InvalidConfigurationMessage, myValid.ValidationErrorsMessage), Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                // btnOK carries DialogResult.OK. Without resetting it to None, the dialog would
-                // close despite the errors.
+                // btnOK sets DialogResult.OK only once the settings are valid, so the dialog stays
+                // open with the errors.
                 this.DialogResult = DialogResult.None;
                 return;
             }
             else
             {
                 _config.HasConfiguration = true;
+                this.DialogResult = DialogResult.OK;
             }
         }
 

@@ -299,9 +299,13 @@ namespace Transaction_Email
 			{
 				//we have a problem! something isnt right. inform the user.
 				MessageBox.Show(Properties.Resources.InvalidEmailConfig, Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-				// btnFinish has DialogResult.OK and is the AcceptButton. Resetting the result to
-				// None keeps the wizard open while the configuration is invalid.
+				// btnFinish is the AcceptButton and sets DialogResult.OK only once the
+				// configuration is valid, so the wizard stays open while it is invalid.
 				DialogResult = System.Windows.Forms.DialogResult.None;
+			}
+			else
+			{
+				DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 		}
 
@@ -562,7 +566,6 @@ namespace Transaction_Email
 			// btnFinish
 			// 
 			this.btnFinish.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnFinish.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnFinish.Location = new System.Drawing.Point(319, 285);
 			this.btnFinish.Name = "btnFinish";
 			this.btnFinish.Size = new System.Drawing.Size(75, 23);

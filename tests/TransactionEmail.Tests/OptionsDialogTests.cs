@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -179,23 +180,29 @@ namespace TransactionEmail.Tests
         {
             _config.MailFolderID = string.Empty;
             _config.ExportFolder = Path.Combine(_root, "Missing");
-            string shown = null;
             Form[] dialogs = { new frmOptions(_config), new frmOutlookSetup(_config), new frmFolderSetup(_config) };
             foreach (Form dialog in dialogs)
             {
-                using (Open(dialog))
+                string shown = null;
+                bool stayedOpen = false;
+                using (dialog)
                 {
-                    for (int page = 0; page < 5 && dialog.Controls.Find("btnNext", true).Length > 0; page++)
+                    ShowDialog(dialog, () =>
                     {
-                        Press(dialog, "btnNext");
-                    }
-                    Answer(box => { shown = box.Text; box.Close(); });
-                    Press(dialog, dialog is frmOptions ? "btnOK" : "btnFinish");
-                    Assert.Equal("Error", shown);
-                    Assert.Equal(DialogResult.None, dialog.DialogResult);
-                    Assert.True(dialog.Visible);
-                    shown = null;
+                        for (int page = 0; page < 5 && dialog.Controls.Find("btnNext", true).Length > 0; page++)
+                        {
+                            Press(dialog, "btnNext");
+                        }
+                        Answer(box => { shown = box.Text; box.Close(); });
+                        Press(dialog, dialog is frmOptions ? "btnOK" : "btnFinish");
+                    }, () =>
+                    {
+                        stayedOpen = true;
+                        Press(dialog, "btnCancel");
+                    });
                 }
+                Assert.Equal("Error", shown);
+                Assert.True(stayedOpen, dialog.Name + " closed on invalid settings");
             }
             Assert.False(Stored.HasConfiguration);
         }
@@ -205,6 +212,29 @@ namespace TransactionEmail.Tests
             dialog.Show();
             Application.DoEvents();
             return dialog;
+        }
+
+        /// <summary>
+        /// Shows the dialog modally and runs each step from its message loop in turn, while no
+        /// other modal dialog is open.
+        /// </summary>
+        private static void ShowDialog(Form dialog, params Action[] steps)
+        {
+            Queue<Action> queue = new Queue<Action>(steps);
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    if (queue.Count > 0 && Application.OpenForms.Cast<Form>().Last() == dialog)
+                    {
+                        timer.Stop();
+                        queue.Dequeue()();
+                        timer.Start();
+                    }
+                };
+                timer.Start();
+                dialog.ShowDialog();
+            }
         }
 
         private static T Find<T>(Control parent, string name) where T : Control
