@@ -223,8 +223,10 @@ namespace Sage.Business.Tmail
                 UnmatchedLines = t.NoOfUnmappedLines;
                 ProductMapStatus = UnmatchedLines == 0 ? "All lines matched" :
                     string.Format(CultureInfo.CurrentCulture, "{0} of {1} lines unmatched", UnmatchedLines, t.Lines.Items.Count);
-                if (t.Partner.OrganisationName != string.Empty) { CompanyName = t.Partner.OrganisationName; }
-                if (t.Partner.SageCode != string.Empty) { AccountRef = t.Partner.SageCode; }
+                // An outgoing message's partner is the other party.
+                MsgTransactionParty partner = Location != eLocation.Outbox && Location != eLocation.Sent ? t.Partner : t.Partner == t.Buyer ? t.Supplier : t.Buyer;
+                if (partner.OrganisationName != string.Empty) { CompanyName = partner.OrganisationName; }
+                if (partner.SageCode != string.Empty) { AccountRef = partner.SageCode; }
             }
 
             MessageTableAdapter adapter = new MessageTableAdapter(_connectionString);
@@ -262,6 +264,8 @@ namespace Sage.Business.Tmail
         /// </summary>
         public void DeleteFromDatabase()
         {
+            // Deleting (or ignoring) an open incoming order or invoice tells its sender, as SendDeleteStatusMsg says.
+            if (CanIgnore) { MessageExchange.Reply(this, _config, _config.SendDeleteStatusMsg, true, eEventLog.OrderIgnored, string.Empty); }
             new MessageTableAdapter(_connectionString).DeleteById(MessageID);
             MessageID = 0;
         }
@@ -357,6 +361,8 @@ namespace Sage.Business.Tmail
                 SaveToDatabase();
                 SaveEventToDatabase(invoice ? eEventLog.InvoiceAddedToAccounts : eEventLog.OrderAddedToAccounts,
                     number.ToString(CultureInfo.InvariantCulture));
+                MessageExchange.Reply(this, _config, _config.SendAcceptStatusMsg, true,
+                    invoice ? eEventLog.InvoiceAddedToAccounts : eEventLog.OrderAddedToAccounts, number.ToString(CultureInfo.InvariantCulture));
                 return number;
             }
             catch (Exception ex)

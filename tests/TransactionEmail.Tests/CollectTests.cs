@@ -1,0 +1,233 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Xml;
+using System.Xml.Linq;
+using MailStore;
+using Sage.Business.SDO;
+using Sage.Business.Tmail;
+using Sage.Data.Tmail;
+using Sage.Data.Tmail.Enums;
+using Sage.Interop;
+using Xunit;
+
+namespace TransactionEmail.Tests
+{
+    /// <summary>
+    /// Collecting and sending messages, on fresh copies of the sample mail store and the demo company.
+    /// </summary>
+    [Collection("MailStore")]
+    public class CollectTests : IDisposable
+    {
+        private static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(SourcePath()), "../.."));
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "collecttests-" + Guid.NewGuid().ToString("N"));
+        private readonly ConfigurationSettings _config;
+
+        public CollectTests()
+        {
+            Copy(Path.Combine(Root, "stubs/MailStore/Sample"), Path.Combine(_temp, "mail"));
+            Environment.SetEnvironmentVariable(MailSession.RootVariable, Path.Combine(_temp, "mail"));
+            _config = Company("demo", "Demo", "demo");
+            _config.MailFolderID = "Inbox";
+            _config.MoveToFolderID = "Inbox/Processed";
+            _config.SendReceiptStatusMsg = ConfigurationSettings.StatusMsgAction.NeitherCreateNorSend;
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable(MailSession.RootVariable, null);
+            foreach (string company in Directory.GetDirectories(Path.Combine(_temp, "company")))
+            {
+                SDOConnectionFactory.DisposeConnection(company);
+            }
+            Directory.Delete(_temp, true);
+        }
+
+        [Theory]
+        [InlineData(ConfigurationSettings.OnRetrievalAction.MoveToFolder, 1, "Inbox/Processed")]
+        [InlineData(ConfigurationSettings.OnRetrievalAction.DeleteFromInbox, 1, "Deleted Items")]
+        [InlineData(ConfigurationSettings.OnRetrievalAction.DoNothing, 3, "Inbox")]
+        public void CollectingTheSampleInboxStoresTheOrderAndTheInvoiceOnce(ConfigurationSettings.OnRetrievalAction action, int leftInInbox, string folder)
+        {
+            _config.ActionOnRetrieval = action;
+            Collect(_config);
+            Collect(_config);
+            List<MessageRecord> inbox = Records(_config, eLocation.Inbox);
+            Assert.Equal(new[] { eMsgTypeID.Order, eMsgTypeID.Invoice }, inbox.Select(r => r.MessageType).ToArray());
+            Assert.All(inbox, r => Assert.Equal(eStatus.eMatching, r.Status));
+            Assert.All(inbox, r => Assert.True(r.ValidChecksum && r.IsUnRead));
+            Assert.Equal("partner@example.org", inbox[0].FromResolved);
+            Assert.Equal("Partner Supplies Ltd", inbox[1].CompanyName);
+            Assert.Equal(leftInInbox, Items("Demo", "Inbox").Count);
+            Assert.Equal(2, Items("Demo", folder).Count(i => i.Attachments.Count > 0));
+        }
+
+        [Fact]
+        public void AFolderImportStoresTheMessageAndMovesTheFile()
+        {
+            _config.ActionOnRetrieval = ConfigurationSettings.OnRetrievalAction.MoveToFolder;
+            new FileIO(_config.ImportFolder).CreateDirectories();
+            string order = Path.Combine(_config.ImportFolder, "PO-1001.xml");
+            string note = Path.Combine(_config.ImportFolder, "note.xml");
+            File.WriteAllText(order, XDocument.Load(Path.Combine(Root, "stubs/MailStore/Sample/Demo/Inbox/20240304100000-order.xml")).Root.Element("Attachment").Value);
+            File.WriteAllText(note, "<Note/>");
+
+            FileIO import = new FileIO(_config.ImportFolder);
+            for (int i = 0; i < import.InboundFileCount; i++)
+            {
+                import.ProcessInboundFile(import.ImportFiles[i], _config);
+            }
+            MessageRecord record = Records(_config, eLocation.Inbox).Single();
+            Assert.Equal("Order PO-1001", record.Subject);
+            Assert.Equal("partner@example.org", record.FromResolved);
+            Assert.False(File.Exists(order));
+            Assert.True(File.Exists(Path.Combine(_config.ImportMoveToFolder, "PO-1001.xml")));
+            Assert.True(File.Exists(note));
+        }
+
+        [Fact]
+        public void AnOutboundDocumentBecomesAPendingOutboxMessageMailedToThePartner()
+        {
+            _config.AutoReleaseOutgoingMessages = true;
+            Directory.CreateDirectory(_config.ApplicationDataPath);
+            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/TransactionEmail/Outbound/SI-0001.xml"), Path.Combine(_config.ApplicationDataPath, "SI-0001.xml"));
+            FileIO outbound = new FileIO(_config.ApplicationDataPath);
+            outbound.ProcessOutboundFile(outbound.ImportFiles[0], _config);
+            Assert.Empty(Directory.GetFiles(_config.ApplicationDataPath));
+
+            MessageRecord invoice = Records(_config, eLocation.Outbox).Single();
+            Assert.Equal(eStatus.Pending, invoice.Status);
+            Assert.Equal("partner@example.org", invoice.To);
+            Assert.Equal("Partner Supplies Ltd", invoice.CompanyName);
+            Assert.True(invoice.Send());
+            SendReceive("Demo", "demo");
+            MailItem mail = Items("Partner", "Inbox").Single();
+            Assert.Equal(_config.MsgSubject, mail.Subject);
+            MsgTransaction sent = new MsgTransaction(Xml(mail.Attachments.Single().Content), _config);
+            Assert.True(sent.ValidChecksum);
+            Assert.Equal(invoice.MessageID, sent.Header.OriginatorsMessageID);
+        }
+
+        [Theory]
+        [InlineData(ConfigurationSettings.StatusMsgAction.CreateAndSend, true, 2, eLocation.Sent, eStatus.Pending)]
+        [InlineData(ConfigurationSettings.StatusMsgAction.CreateAndSend, false, 2, eLocation.Outbox, eStatus.Held)]
+        [InlineData(ConfigurationSettings.StatusMsgAction.CreateOnly, true, 2, eLocation.Outbox, eStatus.Held)]
+        [InlineData(ConfigurationSettings.StatusMsgAction.NeitherCreateNorSend, true, 0, eLocation.Outbox, eStatus.Held)]
+        public void AReceiptIsSentHeldOrLeftOutAsTheSettingsSay(ConfigurationSettings.StatusMsgAction action, bool release, int count, eLocation location, eStatus status)
+        {
+            _config.SendReceiptStatusMsg = action;
+            _config.AutomaticallyReleaseMessageReceipts = release;
+            Collect(_config);
+            List<MessageRecord> receipts = Records(_config, eLocation.Outbox).Concat(Records(_config, eLocation.Sent)).ToList();
+            Assert.Equal(count, receipts.Count);
+            Assert.All(receipts, r => Assert.Equal(location, r.Location));
+            Assert.All(receipts, r => Assert.Equal(status, r.Status));
+            if (count == 0) { return; }
+            StatusMessage receipt = new StatusMessage(Xml(receipts[0].HermesXMLDoc), _config);
+            Assert.Equal(101, receipt.OriginatorID);
+            Assert.Equal(eEventLog.OrderAccepted, receipt.StatusCode);
+            Assert.Equal("partner@example.org", receipts[0].To);
+        }
+
+        [Fact]
+        public void AddingToTheAccountsAndIgnoringReachThePartnerAsResponses()
+        {
+            Collect(_config);
+            List<MessageRecord> inbox = Records(_config, eLocation.Inbox);
+            MsgTransaction order = new MsgTransaction(Xml(inbox[0].HermesXMLDoc), _config);
+            order.Buyer.SageCode = "PART01";
+            order.Lines.Item(2).Product.SageCode = "FIT";
+            inbox[0].HermesXMLDoc = order.ToXMLString(_config);
+            inbox[0].Status = eStatus.Pending;
+            inbox[0].SaveToDatabase();
+            int number = inbox[0].AddToAccounts();
+            Assert.True(number > 0);
+            inbox[1].DeleteFromDatabase();
+            SendReceive("Demo", "demo");
+
+            ConfigurationSettings partner = Company("partner", "Partner", "partner");
+            Collect(partner);
+            List<MessageRecord> responses = Records(partner, eLocation.Inbox).OrderBy(r => r.MessageType).ToList();
+            Assert.Equal(new[] { eMsgTypeID.OrderStatusResponse, eMsgTypeID.InvoiceStatusResponse }, responses.Select(r => r.MessageType).ToArray());
+            Assert.Equal(new[] { eStatus.Response_Complete, eStatus.Response_Ignored }, responses.Select(r => r.Status).ToArray());
+            StatusMessage added = new StatusMessage(Xml(responses[0].ReceivedXMLDoc), partner);
+            Assert.Equal(number.ToString(), added.RemoteOrderInvoiceNumber);
+            Assert.Equal(101, added.OriginatorID);
+        }
+
+        private ConfigurationSettings Company(string name, string profile, string password)
+        {
+            string folder = Path.Combine(_temp, "company", name);
+            Directory.CreateDirectory(folder);
+            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/Company.xml"), Path.Combine(folder, "Company.xml"));
+            ConfigurationSettings config = new ConfigurationSettings(folder);
+            config.MAPIProfile = profile;
+            config.MAPIPassword = password;
+            config.VATMapping = "ZSEZOLZZOO";
+            return config;
+        }
+
+        /// <summary>
+        /// Collects as frmMain does: counts the items, then processes each by number.
+        /// </summary>
+        private static void Collect(ConfigurationSettings config)
+        {
+            int count;
+            using (OutlookInterop mail = new OutlookInterop(config.MAPIProfile, config.MAPIPassword))
+            {
+                count = mail.ItemCount;
+            }
+            Mailbox mailbox = new Mailbox(config);
+            for (int i = 1; i <= count; i++)
+            {
+                mailbox.ProcessItem(i);
+            }
+        }
+
+        private static List<MessageRecord> Records(ConfigurationSettings config, eLocation location)
+        {
+            return new MessageTableAdapterExtender(TmailConstants.ConnectionStringNoDb + config.DatabasePath).GetDataByLocation((int)location)
+                .Rows.Cast<Tmail.MessageRow>().Select(r => new MessageRecord(r.MsgID, config)).ToList();
+        }
+
+        private static List<MailItem> Items(string profile, string folder)
+        {
+            return MailSession.Logon(profile, profile.ToLowerInvariant()).GetItems(folder);
+        }
+
+        private static void SendReceive(string profile, string password)
+        {
+            using (OutlookInterop mail = new OutlookInterop(profile, password))
+            {
+                mail.SendReceive();
+            }
+        }
+
+        private static XmlDocument Xml(string xml)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return doc;
+        }
+
+        private static string SourcePath([CallerFilePath] string path = "")
+        {
+            return path;
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            }
+            foreach (string dir in Directory.GetDirectories(from))
+            {
+                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
+            }
+        }
+    }
+}
