@@ -622,13 +622,14 @@ namespace Transaction_Email {
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(748, 546);
-            this.ControlBox = false;
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.pnlMatchLines);
             this.Controls.Add(this.pnlMatchingOption);
             this.Controls.Add(this.pnlCustomerMatch);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
+            // Set after the border style, which would otherwise shrink the client area under Mono.
+            this.ControlBox = false;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(756, 434);

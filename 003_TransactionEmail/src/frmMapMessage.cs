@@ -63,6 +63,10 @@ namespace Transaction_Email {
 
             this.ResumeLayout();
 
+            // Keeps the lines panel just above the buttons, as designed: Mono keeps the height it had
+            // before the form was resized.
+            pnlMatchLines.Height = btnOK.Top - 3 - pnlMatchLines.Top;
+
             // Visibility is set last because the branches above test the pane's old Visible state.
             pnlMatchingOption.Visible = ShowPane;
         }
@@ -252,7 +256,8 @@ namespace Transaction_Email {
         }
 
         private void dgvLines_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
-            if (e.Value == null) { return; }
+            // The link column has no value of its own under Mono, so it is formatted even when empty.
+            if (e.Value == null && dgvLines.Columns[e.ColumnIndex].Name != "colOptions") { return; }
 
             if (dgvLines.Columns[e.ColumnIndex].Name == "colOptions") {
                 // The link reads "Check" once the line has a nominal code and "Match" while it is
@@ -410,7 +415,8 @@ namespace Transaction_Email {
         private void RestoreWindowSettings() {
             Errors.WriteLog("Restoring message mapping window settings.", Errors.eTraceLevel.eLower);
 
-            if (_config == null) {
+            // Until a size has been saved, the designer's size is kept.
+            if (_config == null || _config.MappingWinPosWidth <= 0 || _config.MappingWinPosHeight <= 0) {
                 return;
             }
 

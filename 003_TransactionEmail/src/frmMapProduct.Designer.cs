@@ -1031,7 +1031,6 @@ namespace Transaction_Email
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(578, 540);
-            this.ControlBox = false;
             this.Controls.Add(this.pnlNominalDetails);
             this.Controls.Add(this.pnlSageProduct);
             this.Controls.Add(this.pnlCustomerMatch);
@@ -1040,6 +1039,8 @@ namespace Transaction_Email
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            // Set after the border style, which would otherwise shrink the client area under Mono.
+            this.ControlBox = false;
             this.Name = "frmMapProduct";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -46,11 +46,11 @@ namespace Transaction_Email
         {
             // The `!Visible` test is needed for the call from the constructor. Before the form is
             // shown, a child panel's Visible reads false, so the pane would never count as shown.
-            // For example, with the pane at 79 high, the height becomes PreferredSize.Height minus
-            // 79.
+            // For example, with the pane at 79 high, the height becomes the form's height minus 79
+            // (not PreferredSize, which Mono works out from the layout before scaling to the font).
             if (!ShowPane && (pnlNominalDetails.Visible || !Visible))
             {
-                this.Height = this.PreferredSize.Height - pnlNominalDetails.Height;
+                this.Height = this.Height - pnlNominalDetails.Height;
             }
             else if (ShowPane && !pnlNominalDetails.Visible)
             {
@@ -182,12 +182,14 @@ namespace Transaction_Email
             {
                 if (_transactionDetails.TransactionType == Sage.Data.Tmail.Enums.eMsgTypeID.eMsgSalesOrder)
                 {                    
+                    clsMap.GetCustomer(_transactionDetails.Buyer.SageCode);
                     txtSageUnitPrice.Text = clsMap.Customer.GetProductSalePrice(clsMap.Product, false, _transactionDetails.Header.TransactionCurrency, out strPriceListBand).ToString();
                     txtConvertedPrice.Text = clsMap.Customer.GetProductSalePrice(clsMap.Product, _transactionDetails.ForeignCurrency, _transactionDetails.Header.TransactionCurrency, out strPriceListBand).ToString();
                     txtSageFreeStock.Text = string.Format("{0:c}", clsMap.Product.QuantityFreeStock);
                 }
                 else
                 {
+                    clsMap.GetSupplier(_transactionDetails.Supplier.SageCode);
                     txtSageUnitPrice.Text = clsMap.Product.GetProductCostPrice(clsMap.Supplier, false, _transactionDetails.Header.TransactionCurrency, out strPriceListBand).ToString();
                     txtConvertedPrice.Text = clsMap.Product.GetProductCostPrice(clsMap.Supplier, _transactionDetails.ForeignCurrency, _transactionDetails.Header.TransactionCurrency, out strPriceListBand).ToString();
                 }
@@ -319,6 +321,7 @@ namespace Transaction_Email
             SetButtonAccess();
             lblRecordNum.Text = string.Format("Line {0} of {1}", this.BindingContext[_transactionDetails.Lines.Items].Position + 1, _transactionDetails.Lines.Items.Count);
             StoreCurrentData();
+            dgvNotes.DataSource = ((MsgTransactionLine)currencyManger.Current).ExtendedDescriptions;
         }
 
         private void SetButtonAccess()

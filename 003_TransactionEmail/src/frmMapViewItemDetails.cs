@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Sage.Business.SDO;
+using Sage.Data.Tmail.Enums;
 
 namespace Transaction_Email
 {
@@ -18,7 +19,7 @@ namespace Transaction_Email
             ClientSize = new System.Drawing.Size(620, 420);
 
             AddText("txtHeader", "Header", string.Format("{0} {1}\r\nCurrency: {2}\r\nTotal: {3:N2}",
-                transaction.TransactionType, transaction.Header.Number, transaction.Header.TransactionCurrency,
+                transaction.TransactionType == eMsgTypeID.Invoice ? "Invoice" : "Order", transaction.Header.Number, transaction.Header.TransactionCurrency,
                 transaction.Total.LineValueTotal), 6);
             AddText("txtBuyer", "Buyer", transaction.Buyer.AddressString, 210);
             AddText("txtSupplier", "Supplier", transaction.Supplier.AddressString, 414);
@@ -46,6 +47,7 @@ namespace Transaction_Email
 
             Controls.AddRange(new Control[] { dgvLines, btnClose });
             CancelButton = btnClose;
+            ActiveControl = btnClose;
         }
 
         private void AddText(string name, string caption, string text, int left)
