@@ -193,6 +193,8 @@ namespace Sage.Data.Tmail
             defaults["SendAcceptStatusMsg"] = StatusMsgAction.CreateAndSend.ToString();
             defaults["SendRejectStatusMsg"] = StatusMsgAction.CreateAndSend.ToString();
             defaults["SendDeleteStatusMsg"] = StatusMsgAction.CreateAndSend.ToString();
+            defaults["AutoReleaseOutgoingMessages"] = "True";
+            defaults["AutomaticallyReleaseMessageReceipts"] = "True";
             defaults["PriceTolerance"] = "0";
             defaults["HTMLFormat"] = HTMLView.OneLink.ToString();
             defaults["ActionOnRetrieval"] = OnRetrievalAction.DeleteFromInbox.ToString();
