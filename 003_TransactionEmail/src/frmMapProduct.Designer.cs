@@ -640,7 +640,7 @@ namespace Transaction_Email
             this.cboTaxCodes.Name = "cboTaxCodes";
             this.cboTaxCodes.Size = new System.Drawing.Size(100, 21);
             this.cboTaxCodes.TabIndex = 8;
-            this.cboTaxCodes.SelectedIndexChanged += new System.EventHandler(this.cboTaxCodes_SelectedIndexChanged);
+            this.cboTaxCodes.SelectionChangeCommitted += new System.EventHandler(this.cboTaxCodes_SelectedIndexChanged);
             // 
             // pnlSeperatorLine
             // 

@@ -378,7 +378,8 @@ namespace Transaction_Email
 
         private void LoadTaxRates()
         {
-            _taxCodes.Clear();
+            // A new list each time: the combo would keep its position in a list refilled in place.
+            _taxCodes = new List<TaxRate>();
             // Returns with the list emptied when called before binding.
             if (currencyManger == null)
             {
@@ -437,6 +438,9 @@ namespace Transaction_Email
 
         private void cboTaxCodes_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // Runs on the user's choice only (not when the list or line changes). The choice is
+            // written into the line first: under Mono, Refresh only reads the line back.
+            if (cboTaxCodes.SelectedValue is int) { cboTaxCodes.DataBindings["SelectedValue"].WriteValue(); }
             currencyManger.Refresh();
         }
 

@@ -1,0 +1,301 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
+using Sage.Business.SDO;
+using Sage.Business.Tmail;
+using Sage.Data.Tmail;
+using Sage.Data.Tmail.Enums;
+using Transaction_Email;
+using Xunit;
+
+namespace TransactionEmail.Tests
+{
+    /// <summary>
+    /// Matching a received message as a user does it (run under xvfb-run), on a fresh copy of the demo company with
+    /// the sample order or invoice stored as a message record.
+    /// </summary>
+    [Collection("MailStore")]
+    public class MapMessageTests : IDisposable
+    {
+        private readonly string _company = Path.Combine(Path.GetTempPath(), "mapmessagetests-" + Guid.NewGuid().ToString("N"));
+        private readonly ConfigurationSettings _config;
+
+        public MapMessageTests()
+        {
+            Directory.CreateDirectory(_company);
+            foreach (string file in Directory.GetFiles(Path.Combine(Root(), "stubs/AccountsData/Demo")))
+            {
+                File.Copy(file, Path.Combine(_company, Path.GetFileName(file)));
+            }
+            _config = new ConfigurationSettings(_company);
+            _config.VATMapping = "ZSEZOLZZOO";
+            _config.PriceTolerance = 5;
+        }
+
+        public void Dispose()
+        {
+            SDOConnectionFactory.DisposeConnection(_company);
+            Directory.Delete(_company, true);
+        }
+
+        [Fact]
+        public void AccountLookupFillsTheAccount()
+        {
+            frmMapMessage form = Open(Store("order", eMsgTypeID.Order));
+            PickAccount(form, "PART");
+            Assert.Equal("PART01", Find<TextBox>(form, "txtAccRef").Text);
+            Assert.Equal("Partner Supplies Ltd", Find<TextBox>(form, "txtAccountName").Text);
+            Assert.Equal("Unit 4, Mill Lane\r\nLeeds\r\nLS1 4AB", Find<TextBox>(form, "txtAddress").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void ALineIsMatchedToAProductMovingBetweenLinesWithTheirNotes()
+        {
+            frmMapMessage form = Open(Store("order", eMsgTypeID.Order));
+            DataGridView lines = Find<DataGridView>(form, "dgvLines");
+            Assert.Equal("Match", lines.Rows[2].Cells["colOptions"].FormattedValue);
+            Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colOptions"].Index, 2)), dialog =>
+            {
+                Assert.Equal("Line 3 of 3", Find<Label>(dialog, "lblRecordNum").Text);
+                Assert.False(Find<Button>(dialog, "btnNextLine").Enabled);
+                Click(dialog, "btnPrevious");
+                Assert.Equal("Line 2 of 3", Find<Label>(dialog, "lblRecordNum").Text);
+                Assert.Equal("Deliver with the widgets.", Find<DataGridView>(dialog, "dgvNotes").Rows[0].Cells[0].Value);
+                Click(dialog, "btnNextLine");
+                Drive(() => Click(dialog, "btnLookupProduct"), pick =>
+                {
+                    Find<TextBox>(pick, "txtSearch").Text = "FIT";
+                    Click(pick, "btnOK");
+                });
+                Assert.Equal("FIT", Find<TextBox>(dialog, "txtProductCode").Text);
+                Assert.Equal("Fitting service, per hour", Find<TextBox>(dialog, "txtSageDescription").Text);
+                Click(dialog, "btnOK");
+            });
+            Assert.Equal("FIT", lines.Rows[2].Cells["colProductCode"].Value);
+            form.Close();
+        }
+
+        [Fact]
+        public void AnInvoiceLineTakesANominalAndTaxCodeThatCancelPutsBack()
+        {
+            frmMapMessage form = Open(Store("invoice", eMsgTypeID.Invoice));
+            DataGridView lines = Find<DataGridView>(form, "dgvLines");
+            MsgTransactionLine paper = ((System.Collections.Generic.List<MsgTransactionLine>)lines.DataSource)[1];
+            Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colOptions"].Index, 1)), dialog =>
+            {
+                Drive(() => Click(dialog, "btnLookupNominal"), pick =>
+                {
+                    Find<TextBox>(pick, "txtSearch").Text = "7500";
+                    Click(pick, "btnOK");
+                });
+                Assert.Equal("Office costs", Find<TextBox>(dialog, "txtNominalName").Text);
+                Find<ComboBox>(dialog, "cboTaxCodes").SelectedValue = 9;
+                Handler(dialog, "cboTaxCodes_SelectedIndexChanged", EventArgs.Empty);
+                Assert.Equal("7500", paper.SageNLCode);
+                Assert.Equal(9, paper.LineTax.SageTaxRateCode);
+                Click(dialog, "btnPrevious");
+                Assert.Equal(1, ((System.Collections.Generic.List<MsgTransactionLine>)lines.DataSource)[0].LineTax.SageTaxRateCode);
+                Click(dialog, "btnNextLine");
+                Assert.Equal(9, Find<ComboBox>(dialog, "cboTaxCodes").SelectedValue);
+                Assert.Equal(9, paper.LineTax.SageTaxRateCode);
+                Click(dialog, "btnCancel");
+            });
+            Assert.Equal(string.Empty, paper.SageNLCode);
+            Assert.Equal(0, paper.LineTax.SageTaxRateCode);
+            form.Close();
+        }
+
+        [Fact]
+        public void TheUnitPriceIsComparedWithTheAccountsPriceInTheMessagesCurrency()
+        {
+            MessageRecord record = Store("order", eMsgTypeID.Order, "PART01");
+            record.HermesXMLDoc = record.HermesXMLDoc.Replace("<TransactionCurrency>GBP", "<TransactionCurrency>EUR");
+            frmMapMessage form = Open(record);
+            DataGridView lines = Find<DataGridView>(form, "dgvLines");
+            Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colUnitPrice"].Index, 0)), dialog =>
+            {
+                // The customer's price list has WIDGET at 5.40, which is 6.21 in euros.
+                Assert.Equal("Price List Price", Find<Label>(dialog, "lblSalePrice").Text);
+                Assert.Equal(string.Format("{0:c}", 6.21), Find<TextBox>(dialog, "txtSageUnitPrice").Text);
+                Assert.Equal(string.Format("{0:c}", 5.40), Find<TextBox>(dialog, "txtSageSalePrice").Text);
+                Assert.True(Find<Panel>(dialog, "pnlForeign").Visible);
+                dialog.Close();
+            });
+            Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colUnitPrice"].Index, 1)), dialog =>
+            {
+                Assert.Equal("Special Sale Price", Find<Label>(dialog, "lblSalePrice").Text);
+                dialog.Close();
+            });
+            form.Close();
+        }
+
+        [Fact]
+        public void APriceOutsideTheToleranceIsShownRed()
+        {
+            // No customer is matched yet, so WIDGET's standard price 6.00 is used: 5.40 is 10% below it.
+            frmMapMessage form = Open(Store("order", eMsgTypeID.Order));
+            DataGridView lines = Find<DataGridView>(form, "dgvLines");
+            foreach (float tolerance in new[] { 5f, 10f })
+            {
+                _config.PriceTolerance = tolerance;
+                Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colUnitPrice"].Index, 0)), dialog =>
+                {
+                    Assert.Equal(string.Format("{0:c}", -0.6), Find<TextBox>(dialog, "txtDifference").Text);
+                    Assert.Equal(tolerance == 5f ? Color.Red : Color.Black, Find<TextBox>(dialog, "txtDifference").ForeColor);
+                    dialog.Close();
+                });
+            }
+            form.Close();
+        }
+
+        [Fact]
+        public void ViewDetailsAndViewAccountOpen()
+        {
+            frmMapMessage form = Open(Store("order", eMsgTypeID.Order, "PART01"));
+            Drive(() => Handler(form, "lblViewOrder_LinkClicked", null), dialog =>
+            {
+                Assert.StartsWith("Order PO-1001", Find<TextBox>(dialog, "txtHeader").Text);
+                Assert.Equal(3, Find<DataGridView>(dialog, "dgvLines").Rows.Count);
+                dialog.Close();
+            });
+            Drive(() => Handler(form, "llbViewAccount_LinkClicked", null), dialog =>
+            {
+                Assert.Equal("Partner Supplies Ltd", Find<TextBox>(dialog, "txtAccountName").Text);
+                dialog.Close();
+            });
+            form.Close();
+        }
+
+        [Fact]
+        public void OkSavesTheMatchingAndTheNextMessageUsesIt()
+        {
+            MessageRecord record = Store("order", eMsgTypeID.Order);
+            frmMapMessage form = Open(record);
+            PickAccount(form, "PART");
+            DataGridView lines = Find<DataGridView>(form, "dgvLines");
+            Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colOptions"].Index, 2)), dialog =>
+            {
+                Drive(() => Click(dialog, "btnLookupProduct"), pick =>
+                {
+                    Find<TextBox>(pick, "txtSearch").Text = "FIT";
+                    Click(pick, "btnOK");
+                });
+                Click(dialog, "btnOK");
+            });
+            Click(form, "btnOK");
+            form.Close();
+
+            MessageRecord stored = new MessageRecord(record.MessageID, _config);
+            Assert.Equal(eStatus.eMatched, stored.Status);
+            Assert.Equal("All lines matched", stored.ProductMapStatus);
+            MsgTransaction next = Parse(Sample("order"));
+            Assert.Equal(eMappingResults.eMatched, new SageMap(_config).AutoMapTransaction(next));
+            Assert.Equal("PART01", next.Buyer.SageCode);
+            Assert.Equal("FIT", next.Lines.Item(2).Product.SageCode);
+        }
+
+        /// <summary>
+        /// Stores the sample message as received and auto-matched, still to match (and matched to the account given).
+        /// </summary>
+        private MessageRecord Store(string sample, eMsgTypeID type, string account = "")
+        {
+            MsgTransaction t = Parse(Sample(sample));
+            t.Partner.SageCode = account;
+            new SageMap(_config).AutoMapTransaction(t);
+            MessageRecord record = new MessageRecord(_config);
+            record.MessageType = type;
+            record.Status = eStatus.eMatching;
+            record.HermesXMLDoc = t.ToXMLString(_config);
+            record.SaveToDatabase();
+            return record;
+        }
+
+        private frmMapMessage Open(MessageRecord record)
+        {
+            frmMapMessage form = new frmMapMessage(record, _config);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static void PickAccount(Form form, string search)
+        {
+            Drive(() => Click(form, "btnAccountLookup"), pick =>
+            {
+                Find<TextBox>(pick, "txtSearch").Text = search;
+                Click(pick, "btnOK");
+            });
+        }
+
+        private MsgTransaction Parse(string xml)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(xml);
+            return new MsgTransaction(doc, _config);
+        }
+
+        private static string Sample(string kind)
+        {
+            string file = Directory.GetFiles(Path.Combine(Root(), "stubs/MailStore/Sample/Demo/Inbox"), "*-" + kind + ".xml")[0];
+            return XElement.Load(file).Element("Attachment").Value;
+        }
+
+        /// <summary>
+        /// Runs start, which opens a modal dialog, and acts on that dialog once it shows. A failure inside closes
+        /// the dialog and is thrown here.
+        /// </summary>
+        private static void Drive(Action start, Action<Form> step)
+        {
+            int before = Application.OpenForms.Count;
+            Exception failure = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (Application.OpenForms.Count <= before) return;
+                timer.Stop();
+                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
+                try
+                {
+                    step(dialog);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            start();
+            timer.Dispose();
+            if (failure != null) throw new Exception("In the dialog: " + failure.Message, failure);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+        }
+
+        /// <summary>Calls a wired handler that opens a modal dialog (links and grid cells have no PerformClick).</summary>
+        private static void Handler(Form form, string name, EventArgs e)
+        {
+            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, e });
+        }
+
+        private static string Root([CallerFilePath] string path = "")
+        {
+            return Path.Combine(Path.GetDirectoryName(path), "../..");
+        }
+    }
+}
