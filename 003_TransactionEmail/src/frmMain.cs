@@ -671,6 +671,9 @@ namespace Transaction_Email
 
 
                 //populate the list of MessageRecord objects
+                // The list is refilled without notice, so the currency manager it shares with the text boxes first
+                // moves to its first item: a position past the new end would break binding the grid again.
+                if (_items.Count > 0) { ((CurrencyManager)this.BindingContext[_items]).Position = 0; }
                 _items.Clear();
                 foreach (Sage.Data.Tmail.Tmail.MessageRow messageRow in _messageDT.Rows)
                 {
@@ -1395,10 +1398,13 @@ namespace Transaction_Email
                 dgvMessages.DataSource = null;
 
                 //Update the datasource
-                _items.Remove(_currencyManger.Current);
+                // The currency manager moves to the first item before the removal, while its position is still
+                // inside the list.
+                object deleted = _currencyManger.Current;
+                _currencyManger.Position = 0;
+                _items.Remove(deleted);
 
                 //Rebind the control
-                _currencyManger.Position = 0;
                 dgvMessages.DataSource = _items;
                 dgvMessages.Refresh();
 
@@ -3920,7 +3926,7 @@ namespace Transaction_Email
             // fswOutboundFiles
             // 
             this.fswOutboundFiles.EnableRaisingEvents = true;
-            this.fswOutboundFiles.Filter = "*.XML";
+            this.fswOutboundFiles.Filter = "*.xml";
             this.fswOutboundFiles.SynchronizingObject = this;
             this.fswOutboundFiles.Created += new System.IO.FileSystemEventHandler(this.fswOutboundFiles_Created);
             // 

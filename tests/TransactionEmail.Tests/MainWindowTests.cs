@@ -1,0 +1,538 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using MailStore;
+using Sage.Business.SDO;
+using Sage.Business.Tmail;
+using Sage.Data.Tmail;
+using Sage.Data.Tmail.Enums;
+using Transaction_Email;
+using Xunit;
+
+namespace TransactionEmail.Tests
+{
+    /// <summary>
+    /// The main window's jobs, as the program opens it on copies of the sample company and mail store with valid
+    /// settings already stored.
+    /// </summary>
+    [Collection("MailStore")]
+    public class MainWindowTests : IDisposable
+    {
+        private static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(SourcePath()), "../.."));
+        private readonly string _temp = Path.Combine(Path.GetTempPath(), "mainwindowtests-" + Guid.NewGuid().ToString("N"));
+        private readonly ConfigurationSettings _config;
+        private frmMain _main;
+
+        public MainWindowTests()
+        {
+            Copy(Path.Combine(Root, "stubs/AccountsData/Demo"), Path.Combine(_temp, "company"));
+            Copy(Path.Combine(Root, "stubs/MailStore/Sample"), Path.Combine(_temp, "mail"));
+            Environment.SetEnvironmentVariable(MailSession.RootVariable, Path.Combine(_temp, "mail"));
+            _config = new ConfigurationSettings(Path.Combine(_temp, "company"));
+            CheckConfig.SetDefaults(_config.INIFilePath);
+            _config.HasConfiguration = true;
+            _config.MAPIProfile = "Demo";
+            _config.MAPIPassword = "demo";
+            _config.MailFolder = _config.MailFolderID = "Inbox";
+            _config.VATMapping = "ZSEZOLZZOO" + new string('Z', 90);
+            _config.SendReceiptStatusMsg = ConfigurationSettings.StatusMsgAction.NeitherCreateNorSend;
+            _config.AutoReleaseOutgoingMessages = false;
+        }
+
+        public void Dispose()
+        {
+            if (_main != null && !_main.IsDisposed)
+            {
+                Settle();
+                _main.Close();
+                _main.Dispose();
+            }
+            SDOConnectionFactory.DisposeConnection(_config.AccountsLocation);
+            Environment.SetEnvironmentVariable(MailSession.RootVariable, null);
+            Directory.Delete(_temp, true);
+        }
+
+        [Fact]
+        public void StartShowsTheCompanyAndCollectsTheSampleMailAndTheAccountsOutboundFile()
+        {
+            Open();
+            Assert.Equal("Transaction Email - Demo Trading Ltd", _main.Text);
+            Assert.Equal(new[] { "Order PO-1001", "Invoice INV-5001" }, Subjects());
+            Assert.Equal(eMsgTypeID.Invoice, Records(eLocation.Outbox).Single().MessageType);
+            Assert.Empty(Directory.GetFiles(_config.ApplicationDataPath));
+        }
+
+        [Fact]
+        public void StartWithoutSettingsShowsTheOptionsUntilTheyAreAccepted()
+        {
+            _config.HasConfiguration = false;
+            List<Form> shown = new List<Form>();
+            Open(dialog =>
+            {
+                shown.Add(dialog);
+                Find<Button>(dialog, "btnOK").PerformClick();
+            });
+            Assert.IsType<frmOptions>(shown.Single());
+            Assert.True(_config.HasConfiguration);
+            Assert.Equal("Transaction Email - Demo Trading Ltd", _main.Text);
+        }
+
+        [Fact]
+        public void CollectIncomingImportsTheImportFolder()
+        {
+            _config.TransmissionIncomingEMailBasic = false;
+            _config.TransmissionIncomingFolderBasic = true;
+            Open();
+            Assert.Empty(Subjects());
+            File.WriteAllText(Path.Combine(_config.ImportFolder, "PO-1001.xml"), Attachment("order"));
+            Click("tsbCollectIncoming");
+            Assert.Equal(new[] { "Order PO-1001" }, Subjects());
+        }
+
+        [Fact]
+        public void CollectOutgoingSendsTheAccountsDocumentToThePartner()
+        {
+            _config.AutoReleaseOutgoingMessages = true;
+            Open();
+            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/TransactionEmail/Outbound/SI-0001.xml"), Path.Combine(_config.ApplicationDataPath, "SI-0002.xml"));
+            Click("tsbCollectOutgoing");
+            Assert.Equal(2, Records(eLocation.Sent).Count);
+            Assert.Equal(2, Mail("Partner", "Inbox").Count);
+        }
+
+        [Fact]
+        public void TheGoMenuAndTheTreeShowEachFolder()
+        {
+            Open();
+            Click("outgoingItemsToolStripMenuItem");
+            Assert.Equal("Outgoing Items", Field<Label>("lblCaption").Text);
+            Assert.Equal(new[] { Records(eLocation.Outbox).Single().Subject }, Subjects());
+            TreeView tree = Field<TreeView>("tvNavigation");
+            tree.SelectedNode = tree.Nodes["tvnProcessedItems"];
+            Assert.Equal("Processed Items", Field<Label>("lblCaption").Text);
+            Assert.Empty(Subjects());
+        }
+
+        [Fact]
+        public void TheViewMenuAndF12SwitchBetweenMessageAndHistory()
+        {
+            Open();
+            Click("historyViewToolStripMenuItem");
+            Select(1);
+            Assert.True(Field<Panel>("pnlMessageHistory").Visible);
+            DataGridView history = Field<DataGridView>("dgvHistory");
+            Assert.Equal("Message received", history.Rows[0].Cells["EventMeaning"].Value);
+            Handler("frmMain_KeyDown", new KeyEventArgs(Keys.F12));
+            Select(1);
+            Assert.True(Field<Panel>("pnlMessagDetails").Visible);
+            Assert.Equal("Invoice INV-5001", Field<TextBox>("txtSubject").Text);
+        }
+
+        [Fact]
+        public void MarkAsReadAndUnreadAreStored()
+        {
+            Open();
+            Select(1);
+            Click("markAsReadToolStripButton");
+            Assert.False(Records(eLocation.Inbox)[1].IsUnRead);
+            Assert.True(Field<ToolStripButton>("markUnreadToolStripButton").Enabled);
+            Click("markUnreadToolStripButton");
+            Assert.True(Records(eLocation.Inbox)[1].IsUnRead);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheMessageOnlyWhenConfirmed()
+        {
+            Open();
+            Select(1);
+            Click("ignoreToolStripButton", box => Press(box, "No"));
+            Assert.Equal(2, Records(eLocation.Inbox).Count);
+            Click("deleteToolStripButton", box => Press(box, "Yes"));
+            Assert.Equal(new[] { "Order PO-1001" }, Records(eLocation.Inbox).Select(r => r.Subject).ToArray());
+            Assert.Equal(new[] { "Order PO-1001" }, Subjects());
+        }
+
+        [Fact]
+        public void MatchOpensTheSelectedMessage()
+        {
+            Open();
+            Select(1);
+            Click("matchToolStripButton", dialog =>
+            {
+                Assert.IsType<frmMapMessage>(dialog);
+                Assert.Equal(2, Find<DataGridView>(dialog, "dgvLines").RowCount);
+                Press(dialog, "Cancel");
+            });
+            Assert.Equal(eStatus.eMatching, Records(eLocation.Inbox)[1].Status);
+        }
+
+        [Fact]
+        public void AddToAccountsWithWarningsAddsTheOrderAndOpensItWhenAsked()
+        {
+            _config.UsePriceTolerance = true;
+            Open();
+            ReadyOrder();
+            Click("addToAccountsToolStripButton", box => Press(box, "Yes"));
+            Assert.Equal("PART01", AccountsData.Company.Load(_config.AccountsLocation).Documents.Single().AccountRef);
+            Assert.Equal(eStatus.Complete, Records(eLocation.Ignored).Single().Status);
+        }
+
+        [Fact]
+        public void RejectMovesTheMessageToProcessedAndRepliesToThePartner()
+        {
+            Open();
+            Select(1);
+            Click("rejectToolStripButton");
+            Assert.Equal(eStatus.Rejected, Records(eLocation.Ignored).Single().Status);
+            Assert.Equal(new[] { "Order PO-1001" }, Subjects());
+            MessageRecord reply = Records(eLocation.Sent).Single();
+            Assert.Equal(eMsgTypeID.InvoiceStatusResponse, reply.MessageType);
+            Assert.Equal("partner@example.org", Mail("Demo", "Outbox").Single().Recipients.Single());
+        }
+
+        [Fact]
+        public void EnterByHandRecordsTheDocumentNumberAndRepliesToThePartner()
+        {
+            Open();
+            Click("enterByHandToolStripButton", dialog =>
+            {
+                dialog.Controls.OfType<TextBox>().Single().Text = "42";
+                Press(dialog, "OK");
+            });
+            MessageRecord order = Records(eLocation.Ignored).Single();
+            Assert.Equal(eStatus.Complete, order.Status);
+            Assert.Equal(42, new MessageTableAdapterExtender(TmailConstants.ConnectionStringNoDb + _config.DatabasePath).GetDataByLocation(2)[0].L50Reference);
+            Assert.Equal(eMsgTypeID.OrderStatusResponse, Records(eLocation.Sent).Single().MessageType);
+        }
+
+        [Fact]
+        public void MapTaxRatesPutsBackTheMappedTaxCode()
+        {
+            Open();
+            MessageRecord order = ReadyOrder();
+            order.HermesXMLDoc = order.HermesXMLDoc.Replace("<SageTaxRateCode>1<", "<SageTaxRateCode>9<");
+            order.SaveToDatabase();
+            Click("tsbRefresh");
+            Click("mapTaxToolStripButton");
+            MsgTransaction mapped = new MsgTransaction(Xml(Records(eLocation.Inbox)[0].HermesXMLDoc), _config);
+            Assert.Equal(1, mapped.Lines.Item(0).LineTax.SageTaxRateCode);
+        }
+
+        [Fact]
+        public void SendAsksForAMissingAddressAndMailsTheMessage()
+        {
+            Open();
+            MessageRecord invoice = Records(eLocation.Outbox).Single();
+            invoice.To = string.Empty;
+            invoice.Status = eStatus.Pending;
+            invoice.SaveToDatabase();
+            Click("outgoingItemsToolStripMenuItem");
+            Click("sendToolStripButton", dialog =>
+            {
+                if (dialog is frmEditEmailAdrress)
+                {
+                    dialog.Controls.OfType<TextBox>().Single().Text = "accounts@example.org";
+                    Press(dialog, "OK");
+                }
+                else
+                {
+                    Press(dialog, "Yes");
+                }
+            });
+            Assert.Equal(eLocation.Sent, new MessageRecord(invoice.MessageID, _config).Location);
+            Assert.Equal("accounts@example.org", Mail("Demo", "Outbox").Single().Recipients.Single());
+        }
+
+        [Fact]
+        public void HoldAndReleaseSetTheOutgoingStatus()
+        {
+            Open();
+            Click("outgoingItemsToolStripMenuItem");
+            Click("releaseMessageToolStripButton");
+            Assert.Equal(eStatus.Pending, Records(eLocation.Outbox).Single().Status);
+            Click("holdMessageToolStripButton");
+            Assert.Equal(eStatus.Held, Records(eLocation.Outbox).Single().Status);
+        }
+
+        [Fact]
+        public void EditEmailAddressStoresTheAddressAndLogsTheChange()
+        {
+            Open();
+            Click("outgoingItemsToolStripMenuItem");
+            Click("editEmailToolStripButton", dialog =>
+            {
+                dialog.Controls.OfType<TextBox>().Single().Text = "accounts@example.org";
+                Press(dialog, "OK");
+            });
+            MessageRecord invoice = Records(eLocation.Outbox).Single();
+            Assert.Equal("accounts@example.org", invoice.To);
+            Tmail.MessageHistoryDataTable history = new MessageHistoryTableAdapterExtender(TmailConstants.ConnectionStringNoDb + _config.DatabasePath).GetDataByMessageId(invoice.MessageID);
+            Assert.Equal("To: accounts@example.org", history.Rows.Cast<Tmail.MessageHistoryRow>().Last().ExtraData);
+        }
+
+        [Fact]
+        public void UpdateAppliesAStatusResponseToTheMessageItAnswers()
+        {
+            Open();
+            MessageRecord invoice = Records(eLocation.Outbox).Single();
+            StatusMessage status = new StatusMessage(_config);
+            status.OriginatorID = invoice.MessageID;
+            status.RemoteOrderInvoiceNumber = "77";
+            MessageRecord response = new MessageRecord(_config);
+            response.MessageType = eMsgTypeID.InvoiceStatusResponse;
+            response.Status = eStatus.Response_Complete;
+            response.ReceivedXMLDoc = status.ToXMLString();
+            response.SaveToDatabase();
+            Click("tsbRefresh");
+            Select(Subjects().Length - 1);
+            Click("UpdateMessageToolStripButton");
+            Assert.Equal(eStatus.Response_Complete, new MessageRecord(invoice.MessageID, _config).Status);
+            Assert.Equal(eLocation.Archived, new MessageRecord(response.MessageID, _config).Location);
+        }
+
+        [Fact]
+        public void ToolsAndHelpOpenTheirDialogs()
+        {
+            Open();
+            List<string> seen = new List<string>();
+            Action<Form> close = dialog =>
+            {
+                seen.Add(dialog.GetType().Name + ":" + string.Join("|", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                dialog.Close();
+            };
+            Click("optionsToolStripMenuItem1", close);
+            Click("customerMatchingToolStripMenuItem", close);
+            Click("supplierMatchingToolStripMenuItem", close);
+            Click("statisticsToolStripMenuItem", close);
+            Click("aboutTransactionEmailToolStripMenuItem", close);
+            Assert.Equal(new[] { "frmOptions", "frmMaintainMatching", "frmMaintainMatching", "frmStatistics", "AboutBox" }, seen.Select(s => s.Split(':')[0]).ToArray());
+            Assert.Contains("Company: Demo Trading Ltd", seen[4]);
+            Assert.True(Field<System.Windows.Forms.Timer>("tmrImport").Enabled);
+        }
+
+        [Fact]
+        public void TheStatisticsCountTheMessagesOfEachFolder()
+        {
+            Open();
+            Click("statisticsToolStripMenuItem", dialog =>
+            {
+                ListView counts = dialog.Controls.OfType<ListView>().Single();
+                Assert.Equal(new[] { "Incoming Items:2", ":1", ":1", "Processed Items:0", "Outgoing Items:1", ":1", "Sent Items:0" },
+                    counts.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + ":" + i.SubItems[3].Text).ToArray());
+                dialog.Close();
+            });
+        }
+
+        [Fact]
+        public void TheTimerAndANewAccountsFileCollectOutgoingMessages()
+        {
+            Open();
+            System.Windows.Forms.Timer timer = Field<System.Windows.Forms.Timer>("tmrImport");
+            Assert.Equal(5 * 60 * 1000, timer.Interval);
+            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/TransactionEmail/Outbound/SI-0001.xml"), Path.Combine(_config.ApplicationDataPath, "SI-0002.xml"));
+            typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(timer, new object[] { EventArgs.Empty });
+            Settle();
+            Assert.Equal(2, Records(eLocation.Outbox).Count);
+            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/TransactionEmail/Outbound/SI-0001.xml"), Path.Combine(_config.ApplicationDataPath, "SI-0003.xml"));
+            Assert.True(SpinWait.SpinUntil(() => { Settle(); return Records(eLocation.Outbox).Count == 3; }, 10000));
+        }
+
+        [Fact]
+        public void QuitKeepsTheWindowPositionForTheNextRun()
+        {
+            Open();
+            _main.Bounds = new System.Drawing.Rectangle(30, 40, 900, 600);
+            Click("quitToolStripMenuItem");
+            Assert.True(_main.IsDisposed || !_main.Visible);
+            Assert.Equal(900, _config.WinPosWidth);
+            Open();
+            Assert.Equal(new System.Drawing.Rectangle(30, 40, 900, 600), _main.Bounds);
+        }
+
+        [Fact]
+        public void TheAssemblyResolveHandlerHandsBackOnlyALoadedAssemblyOfTheExactName()
+        {
+            AssemblyName name = typeof(frmMain).Assembly.GetName();
+            Assert.Same(typeof(frmMain).Assembly, Program.CurrentDomain_AssemblyResolve(null, new ResolveEventArgs(name.FullName)));
+            name.Version = new Version(9, 9, 9, 9);
+            Assert.Null(Program.CurrentDomain_AssemblyResolve(null, new ResolveEventArgs(name.FullName)));
+        }
+
+        private DataGridView Grid
+        {
+            get { return Field<DataGridView>("dgvMessages"); }
+        }
+
+        /// <summary>
+        /// Opens the main window as Program does and waits for its first collection.
+        /// </summary>
+        private void Open(Action<Form> answer = null)
+        {
+            _main = new frmMain(_config.AccountsLocation);
+            Drive(_main.Show, answer);
+        }
+
+        /// <summary>
+        /// Presses a toolbar button or menu item of the main window.
+        /// </summary>
+        private void Click(string item, Action<Form> answer = null)
+        {
+            Drive(Field<ToolStripItem>(item).PerformClick, answer);
+        }
+
+        /// <summary>
+        /// Runs act, handing each dialog it opens to answer; a dialog nobody expects (such as an error box) is closed
+        /// and fails the test. Then lets the window finish its background work.
+        /// </summary>
+        private void Drive(Action act, Action<Form> answer)
+        {
+            List<Form> handled = new List<Form>();
+            Exception failure = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !(f is frmInitialise) && !handled.Contains(f));
+                if (dialog == null) { return; }
+                handled.Add(dialog);
+                try
+                {
+                    if (answer == null) { throw new InvalidOperationException("Unexpected dialog: " + dialog.Text); }
+                    answer(dialog);
+                }
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            try
+            {
+                act();
+                Settle();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            if (failure != null) { throw new Exception(failure.Message, failure); }
+        }
+
+        /// <summary>
+        /// Lets the window work until its background collection has finished.
+        /// </summary>
+        private void Settle()
+        {
+            BackgroundWorker worker = Field<BackgroundWorker>("bgwImportMessages");
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            while (worker.IsBusy);
+            Application.DoEvents();
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_main);
+        }
+
+        private void Handler(string name, EventArgs e)
+        {
+            typeof(frmMain).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_main, new object[] { _main, e });
+            Settle();
+        }
+
+        private void Select(int row)
+        {
+            Grid.CurrentCell = Grid.Rows[row].Cells["colSubject"];
+            Application.DoEvents();
+        }
+
+        private string[] Subjects()
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["colSubject"].Value).ToArray();
+        }
+
+        /// <summary>
+        /// The sample order, matched to its customer and products and ready to add to the accounts, shown first.
+        /// </summary>
+        private MessageRecord ReadyOrder()
+        {
+            MessageRecord order = Records(eLocation.Inbox)[0];
+            MsgTransaction transaction = new MsgTransaction(Xml(order.HermesXMLDoc), _config);
+            transaction.Buyer.SageCode = "PART01";
+            transaction.Lines.Item(2).Product.SageCode = "FIT";
+            order.HermesXMLDoc = transaction.ToXMLString(_config);
+            order.Status = eStatus.Pending;
+            order.SaveToDatabase();
+            Click("tsbRefresh");
+            return order;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Presses the dialog's button with this caption.</summary>
+        private static void Press(Form dialog, string text)
+        {
+            AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == text).PerformClick();
+        }
+
+        private static IEnumerable<Control> AllControls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+        }
+
+        private List<MessageRecord> Records(eLocation location)
+        {
+            return new MessageTableAdapterExtender(TmailConstants.ConnectionStringNoDb + _config.DatabasePath).GetDataByLocation((int)location)
+                .Rows.Cast<Tmail.MessageRow>().Select(r => new MessageRecord(r.MsgID, _config)).ToList();
+        }
+
+        private static List<MailItem> Mail(string profile, string folder)
+        {
+            return MailSession.Logon(profile, profile.ToLowerInvariant()).GetItems(folder);
+        }
+
+        private static string Attachment(string kind)
+        {
+            return System.Xml.Linq.XDocument.Load(Directory.GetFiles(Path.Combine(Root, "stubs/MailStore/Sample/Demo/Inbox"), "*-" + kind + ".xml").Single())
+                .Root.Element("Attachment").Value;
+        }
+
+        private static System.Xml.XmlDocument Xml(string xml)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(xml);
+            return doc;
+        }
+
+        private static string SourcePath([CallerFilePath] string path = "")
+        {
+            return path;
+        }
+
+        private static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            }
+            foreach (string dir in Directory.GetDirectories(from))
+            {
+                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
+            }
+        }
+    }
+}
