@@ -701,6 +701,9 @@ namespace Transaction_Email
             // text boxes bound in BindData. Its position is -1 when the list is empty.
             _currencyManger = (CurrencyManager)this.BindingContext[_items];
             _currencyManger.Refresh();
+            // The refresh rebuilds the grid's rows without raising DataBindingComplete under Mono, so the read
+            // icons are filled in again.
+            this.dgvMessages_DataBindingComplete(this.dgvMessages, null);
             if (_currencyManger.Count > 0)
                 this.SetAvailableOptions((MessageRecord)_currencyManger.Current);
             else

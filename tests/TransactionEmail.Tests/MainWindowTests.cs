@@ -139,6 +139,7 @@ namespace TransactionEmail.Tests
         {
             Open();
             Select(1);
+            Assert.NotNull(Grid.Rows[1].Cells["colIsReadIcon"].Value);
             Click("markAsReadToolStripButton");
             Assert.False(Records(eLocation.Inbox)[1].IsUnRead);
             Assert.True(Field<ToolStripButton>("markUnreadToolStripButton").Enabled);
