@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -328,6 +329,22 @@ namespace TransactionEmail.Tests
                     counts.Items.Cast<ListViewItem>().Select(i => i.SubItems[0].Text + ":" + i.SubItems[3].Text).ToArray());
                 dialog.Close();
             });
+        }
+
+        [Fact]
+        public void TheApplicationLogOpensInTheDesktopsViewer()
+        {
+            string bin = Path.Combine(_temp, "bin");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + Path.Combine(_temp, "opened") + "\"\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            Open();
+            Click("applicationLogToolStripMenuItem");
+            Environment.SetEnvironmentVariable("PATH", path);
+            Assert.True(SpinWait.SpinUntil(() => File.Exists(Path.Combine(_temp, "opened")), 5000));
+            Assert.Equal(Errors.LogFilePath, File.ReadAllText(Path.Combine(_temp, "opened")).Trim());
         }
 
         [Fact]

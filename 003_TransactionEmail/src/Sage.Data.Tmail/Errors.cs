@@ -77,7 +77,10 @@ namespace Sage.Data.Tmail
             try
             {
                 if (!File.Exists(LogFilePath)) return false;
-                Process.Start(new ProcessStartInfo(LogFilePath) { UseShellExecute = true });
+                // Under Mono on Unix the shell starts only programs, so the desktop's opener is run there.
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new ProcessStartInfo("xdg-open", "\"" + LogFilePath + "\"") { UseShellExecute = false }
+                    : new ProcessStartInfo(LogFilePath) { UseShellExecute = true });
                 return true;
             }
             catch (System.Exception)
