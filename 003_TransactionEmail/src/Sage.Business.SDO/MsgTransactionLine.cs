@@ -57,7 +57,7 @@ namespace Sage.Business.SDO
             Product = new MsgTransactionProduct(node["Product"]);
             Quantity = new MsgTransactionQuantity(node["Quantity"]);
             UnitPrice = Xml.Number(node, "UnitPrice", 0);
-            LineTotal = Xml.Number(node, "LineTotal", System.Math.Round(Quantity.Amount * UnitPrice, 2));
+            LineTotal = Xml.Number(node, "LineTotal", System.Math.Round(Quantity.SageQuantity * UnitPrice, 2));
             LineTax = new MsgTransactionTax(node["LineTax"]);
             ExtendedDescriptions = new List<MsgTransactionExtendedDescription>();
             XmlNode notes = node["ExtendedDescriptions"];
@@ -75,6 +75,9 @@ namespace Sage.Business.SDO
         public string Description { get; private set; }
         public MsgTransactionProduct Product { get; private set; }
         public MsgTransactionQuantity Quantity { get; private set; }
+        /// <summary>
+        /// The price of one unit in the accounts' terms (one of SageQuantity), as the matching forms compare it.
+        /// </summary>
         public double UnitPrice { get; private set; }
 
         /// <summary>

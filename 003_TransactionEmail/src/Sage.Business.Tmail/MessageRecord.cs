@@ -306,7 +306,7 @@ namespace Sage.Business.Tmail
                 double price = invoice
                     ? map.Product.GetProductCostPrice(map.Supplier, t.ForeignCurrency, t.Header.TransactionCurrency, out band)
                     : map.Customer.GetProductSalePrice(map.Product, t.ForeignCurrency, t.Header.TransactionCurrency, out band);
-                double unitPrice = line.UnitPrice / (line.Quantity.PackSize == 0 ? 1 : line.Quantity.PackSize);
+                double unitPrice = line.UnitPrice;
                 if (price > 0 && Math.Abs(unitPrice - price) / price * 100 > _config.PriceTolerance)
                 {
                     warnings.Add(string.Format("Line {0} ({1}): the price {2:0.00} differs from the accounts price {3:0.00} by more than {4}%.",
@@ -342,7 +342,6 @@ namespace Sage.Business.Tmail
                 };
                 foreach (MsgTransactionLine line in t.Lines.Items)
                 {
-                    double packSize = line.Quantity.PackSize == 0 ? 1 : line.Quantity.PackSize;
                     document.Lines.Add(new SDODocumentLine
                     {
                         ProductCode = line.Product.SageCode,
@@ -350,7 +349,7 @@ namespace Sage.Business.Tmail
                         Description = line.Description != string.Empty ? line.Description : line.Product.Description,
                         TaxCode = Math.Max(line.LineTax.SageTaxRateCode, 0),
                         Quantity = line.Quantity.SageQuantity,
-                        UnitPrice = line.UnitPrice / packSize
+                        UnitPrice = line.UnitPrice
                     });
                 }
                 int number = accounts.AddDocument(document);
