@@ -299,22 +299,23 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
-        public void ToolsAndHelpOpenTheirDialogs()
+        public void OptionsMatchingAndAboutOpenTheirDialogs()
         {
             Open();
             List<string> seen = new List<string>();
             Action<Form> close = dialog =>
             {
-                seen.Add(dialog.GetType().Name + ":" + string.Join("|", dialog.Controls.Cast<Control>().Select(c => c.Text)));
+                FieldInfo mapType = dialog.GetType().GetField("_mapType", BindingFlags.Instance | BindingFlags.NonPublic);
+                seen.Add(dialog.GetType().Name + (mapType == null ? string.Empty : mapType.GetValue(dialog).ToString()) + ":" +
+                    string.Join("|", dialog.Controls.Cast<Control>().Select(c => c.Text)));
                 dialog.Close();
             };
             Click("optionsToolStripMenuItem1", close);
             Click("customerMatchingToolStripMenuItem", close);
             Click("supplierMatchingToolStripMenuItem", close);
-            Click("statisticsToolStripMenuItem", close);
             Click("aboutTransactionEmailToolStripMenuItem", close);
-            Assert.Equal(new[] { "frmOptions", "frmMaintainMatching", "frmMaintainMatching", "frmStatistics", "AboutBox" }, seen.Select(s => s.Split(':')[0]).ToArray());
-            Assert.Contains("Company: Demo Trading Ltd", seen[4]);
+            Assert.Equal(new[] { "frmOptions", "frmMaintainMatchingCustomer", "frmMaintainMatchingSupplier", "AboutBox" }, seen.Select(s => s.Split(':')[0]).ToArray());
+            Assert.Contains("Company: Demo Trading Ltd", seen[3]);
             Assert.True(Field<System.Windows.Forms.Timer>("tmrImport").Enabled);
         }
 
