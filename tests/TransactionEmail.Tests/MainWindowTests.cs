@@ -180,7 +180,13 @@ namespace TransactionEmail.Tests
             _config.UsePriceTolerance = true;
             Open();
             ReadyOrder();
-            Click("addToAccountsToolStripButton", box => Press(box, "Yes"));
+            List<string> prompts = new List<string>();
+            Click("addToAccountsToolStripButton", box =>
+            {
+                prompts.Add(box.Text);
+                Press(box, "Yes");
+            });
+            Assert.Equal(new[] { "Add Order to Accounts" }, prompts);
             Assert.Equal("PART01", AccountsData.Company.Load(_config.AccountsLocation).Documents.Single().AccountRef);
             Assert.Equal(eStatus.Complete, Records(eLocation.Ignored).Single().Status);
         }
