@@ -8,8 +8,10 @@ using Xunit;
 namespace TransactionEmail.Tests
 {
     /// <summary>
-    /// Settings, configuration checks and the message database, in a fresh accounts data folder.
+    /// Settings, configuration checks and the message database, in a fresh accounts data folder,
+    /// with no mail client.
     /// </summary>
+    [Collection("MailStore")]
     public class DataLayerTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "datalayertests-" + Guid.NewGuid().ToString("N"));
@@ -17,6 +19,7 @@ namespace TransactionEmail.Tests
         public DataLayerTests()
         {
             Directory.CreateDirectory(_folder);
+            Environment.SetEnvironmentVariable(MailStore.MailSession.RootVariable, null);
         }
 
         public void Dispose()
@@ -84,8 +87,9 @@ namespace TransactionEmail.Tests
             Assert.DoesNotContain("ImportFolder", result.ValidationErrorsMessage);
 
             config.InboxPollDelay = 5;
-            config.MAPIProfile = "Default";
-            config.MailFolderID = "Inbox";
+            config.TransmissionIncomingEMailBasic = false;
+            config.TransmissionIncomingFolderBasic = true;
+            config.TransmissionOutgoing = ConfigurationSettings.TransmissionMethod.Folder;
             config.VATMapping = new string('S', 100);
             Assert.True(CheckConfig.ValidateConfig(config).IsAllValid);
 

@@ -69,6 +69,13 @@ namespace Sage.Business.Tmail
         {
             Dictionary<string, string> defaults = ConfigurationSettings.DefaultValues(Path.GetDirectoryName(Path.GetFullPath(iniFilePath)));
             ConfigurationSettings.WriteValues(iniFilePath, defaults, false);
+            // Without a known profile, the mail client's first profile and its Inbox are taken, so
+            // that an empty MailFolder means no mail client was found.
+            string[] profiles = Sage.Interop.OutlookInterop.GetProfiles();
+            if (profiles.Length > 0 && !CheckProfile(ConfigurationSettings.ReadValue(iniFilePath, "MAPIProfile")))
+            {
+                ConfigurationSettings.WriteValues(iniFilePath, new Dictionary<string, string> { { "MAPIProfile", profiles[0] }, { "MailFolder", "Inbox" }, { "MailFolderID", "Inbox" } }, true);
+            }
             foreach (string key in new string[] { "ImportFolder", "ImportMoveToFolder", "ExportFolder" })
             {
                 if (ConfigurationSettings.ReadValue(iniFilePath, key) != defaults[key]) continue;
@@ -89,6 +96,18 @@ namespace Sage.Business.Tmail
         public static bool CheckProfile(string mapiProfile)
         {
             return Array.IndexOf(Sage.Interop.OutlookInterop.GetProfiles(), mapiProfile) >= 0;
+        }
+
+        private static bool LogsOn(ConfigurationSettings config)
+        {
+            try
+            {
+                using (new Sage.Interop.OutlookInterop(config.MAPIProfile, config.MAPIPassword)) { return true; }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
         /// <summary>
@@ -114,7 +133,7 @@ namespace Sage.Business.Tmail
             result.IsEmailValid = true;
             if (type == ValidationType.Email || (type == ValidationType.All && useEmail))
             {
-                result.IsEmailValid &= result.Check(config.MAPIProfile.Length > 0, "MAPIProfile: no mail profile is chosen.");
+                result.IsEmailValid &= result.Check(LogsOn(config), "MAPIProfile: no mail profile is chosen, or it does not log on with the password given.");
                 result.IsEmailValid &= result.Check(config.MailFolderID.Length > 0, "MailFolder: no mail folder to collect messages from is chosen.");
                 if (move && config.TransmissionIncomingEMailBasic)
                 {
