@@ -1085,6 +1085,7 @@ namespace Transaction_Email
                 // The worker opens its own mail connection rather than using the form's _outlook,
                 // and disposes of it when the loop ends.
                 var emailMessages = new OutlookInterop(_config.MAPIProfile, _config.MAPIPassword);
+                emailMessages.FolderID = _config.MailFolderID;
                 MsgCount = emailMessages.ItemCount;
 
                 Mailbox mailbox = new Mailbox(_config);
