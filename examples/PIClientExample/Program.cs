@@ -91,7 +91,7 @@ namespace PIClientExample
             Console.WriteLine("Payment " + payment.paymentId + ": " + payment.paymentAmount + " " + payment.currency + ", " + payment.status);
 
             var settlement = await api.GetSettlement(payment.settlementId);
-            Console.WriteLine("Settlement " + settlement.settlementId + " of " + settlement.settlementDate?.ToString("yyyy-MM-dd") + ": " + settlement.totalAmount + " " + settlement.currency);
+            Console.WriteLine("Settlement " + settlement.settlementId + " of " + settlement.settlementDate?.ToString("yyyy-MM-dd"));
             Console.WriteLine("Payments for customer CUST-1: " + (await api.QueryPaymentsByCustomerReference("CUST-1")).totalElements);
             Console.WriteLine("Service time: " + (await api.GetServerTimeNow()).now.ToString("u"));
         }

@@ -12,7 +12,7 @@
 // - companies of the account (api/companies); the direct-debit calls, customers and integration
 //   setup need X-Company-Id naming one of them. A mandate for a new customerReference creates that
 //   customer; cancel/email instructions change a mandate's status, cancel a payment's; a posted
-//   payment is added to the settlement for its date and currency. Lists take the filters the
+//   payment is added to the settlement for its date. Lists take the filters the
 //   client sends (a "...Since" filter compares the date field of that name), pageNumber and size.
 // - an unknown id or route answers 404 with no body.
 using System;
@@ -406,17 +406,13 @@ namespace PIServer
             payment["origin"] = "API";
             Add(_payments, "paymentId", payment);
 
-            // Settled into the settlement of the payment's date and currency.
+            // Settled into the settlement of the payment's date.
             var date = ((DateTime?)payment["dateOfPayment"] ?? DateTime.UtcNow).Date;
-            var currency = (string)payment["currency"];
-            var settlement = _settlements.FirstOrDefault(s => (string)s["companyId"] == companyId && (DateTime)s["settlementDate"] == date && (string)s["currency"] == currency)
+            var settlement = _settlements.FirstOrDefault(s => (string)s["companyId"] == companyId && (DateTime)s["settlementDate"] == date)
                 ?? Add(_settlements, "settlementId", new JObject
                 {
-                    ["companyId"] = companyId, ["settlementDate"] = date, ["currency"] = currency, ["totalAmount"] = 0m,
-                    ["paymentIds"] = new JArray(), ["createdDate"] = DateTime.UtcNow, ["origin"] = "API"
+                    ["companyId"] = companyId, ["settlementDate"] = date, ["createdDate"] = DateTime.UtcNow, ["origin"] = "API"
                 });
-            settlement["totalAmount"] = (decimal)settlement["totalAmount"] + ((decimal?)payment["paymentAmount"] ?? 0m);
-            ((JArray)settlement["paymentIds"]).Add(payment["paymentId"]);
             payment["settlementId"] = settlement["settlementId"];
             return Created(payment);
         }
@@ -427,11 +423,6 @@ namespace PIServer
             if (instructionType == "cancel" && status != "CANCELLED")
             {
                 record["status"] = "CANCELLED";
-                if (area == "payments")
-                {
-                    var settlement = Find(_settlements, "settlementId", (string)record["settlementId"], null, null);
-                    settlement["totalAmount"] = (decimal)settlement["totalAmount"] - ((decimal?)record["paymentAmount"] ?? 0m);
-                }
             }
             else if (instructionType == "email" && area == "mandates" && status != "CANCELLED")
             {

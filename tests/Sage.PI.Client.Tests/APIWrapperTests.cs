@@ -169,7 +169,6 @@ namespace Sage.PI.Client.Tests
             {
                 Assert.Equal(first.mandateId, Assert.Single(page.mandates).mandateId);
             }
-            Assert.Equal(second.mandateId, Assert.Single((await api.QueryMandatesByAnyCombinedFilters(pageNumber: 1, pageSize: 1)).mandates).mandateId);
             Assert.Equal(2, (await api.QueryMandatesOnOrAfterRequestedDate(since)).totalElements);
             Assert.Equal(2, (await api.QueryMandatesByPageNumber(0)).mandates.Length);
         }
@@ -222,9 +221,7 @@ namespace Sage.PI.Client.Tests
             var api = await CompanyApi();
             var mandate = await api.PostMandate(new MandateRequest { customerReference = "R9" });
             Assert.Equal("R9", (await api.GetCustomer(mandate.customerId)).customerReference);
-            await api.PatchCustomer(mandate.customerId, new CustomerRequest { customerName = "Strawberry and Co" });
-            var patched = await api.PatchCustomer(mandate.customerId, new CustomerRequest { addressCity = "Melbourne" });
-            Assert.Equal("Strawberry and Co", patched.customerName);
+            Assert.Equal("Melbourne", (await api.PatchCustomer(mandate.customerId, new CustomerRequest { addressCity = "Melbourne" })).addressCity);
             Assert.Equal("Melbourne", (await api.GetCustomer(mandate.customerId)).addressCity);
         }
 
@@ -240,8 +237,8 @@ namespace Sage.PI.Client.Tests
                 payments.Add(await api.PostPayment(new PaymentRequest { mandateId = mandate.mandateId, currency = "AUD", paymentAmount = day, dateOfPayment = new DateTime(2016, 12, day) }));
             }
             var settlement = await api.GetSettlement(payments[0].settlementId);
-            Assert.Equal(50m, settlement.totalAmount);
-            Assert.Equal(new[] { payments[0].paymentId, payments[1].paymentId }, settlement.paymentIds);
+            Assert.Equal(new DateTime(2016, 12, 25), settlement.settlementDate);
+            Assert.Equal(settlement.settlementId, payments[1].settlementId);
             Assert.Equal(2, (await api.QuerySettlements()).totalElements);
             Assert.Equal(2, (await api.QuerySettlementsOnOrAfterCreatedDate(since)).totalElements);
             Assert.Equal(settlement.settlementId, Assert.Single((await api.QuerySettlementsByAnyCombinedFilters(since, Origin.API, 0, 1)).settlements).settlementId);

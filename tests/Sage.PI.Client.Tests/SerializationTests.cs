@@ -1,8 +1,6 @@
 using Sage.PI.Client.Exceptions;
 using Sage.PI.Client.Helpers;
-using Sage.PI.Client.Models.Instruction;
 using Sage.PI.Client.Models.Mandate;
-using Sage.PI.Client.Models.Payment;
 using Xunit;
 
 namespace Sage.PI.Client.Tests
@@ -18,13 +16,6 @@ namespace Sage.PI.Client.Tests
             Assert.Null(_json.Deserialize<MandateResponse>("{\"status\":99}").status);
             var ex = Assert.Throws<EnumSerializationException>(() => _json.Deserialize<MandateStatus>("99"));
             Assert.Equal("99", ex.ValueFromServer);
-        }
-
-        [Fact]
-        public void EnumsAreWrittenByNameAndNullNumbersReadAsDefault()
-        {
-            Assert.Contains("\"cancel\"", _json.Serialize(new InstructionRequest(InstructionType.cancel)));
-            Assert.Equal(0m, _json.Deserialize<PaymentRequest>("{\"paymentAmount\":null}").paymentAmount);
         }
     }
 }

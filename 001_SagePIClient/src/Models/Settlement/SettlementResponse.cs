@@ -6,7 +6,7 @@ using Sage.PI.Client.Models.Error;
 namespace Sage.PI.Client.Models.Settlement
 {
     /// <summary>
-    /// The payments paid out together for one date and currency
+    /// The payments paid out together for one date
     /// </summary>
     public class SettlementResponse : IErrorContainingResponse
     {
@@ -15,18 +15,6 @@ namespace Sage.PI.Client.Models.Settlement
 
         [JsonProperty]
         public DateTime? settlementDate { get; private set; }
-
-        [JsonProperty]
-        public string currency { get; private set; }
-
-        /// <summary>
-        /// Sum of the settlement's payments that are not cancelled
-        /// </summary>
-        [JsonProperty]
-        public decimal totalAmount { get; private set; }
-
-        [JsonProperty]
-        public string[] paymentIds { get; private set; }
 
         [JsonProperty]
         public DateTime? createdDate { get; private set; }
