@@ -121,15 +121,6 @@ namespace MailStore
         }
 
         /// <summary>
-        /// Reads one item by its EntryID.
-        /// </summary>
-        public MailItem GetItem(string entryId)
-        {
-            int slash = entryId.LastIndexOf('/');
-            return Read(entryId.Substring(0, slash), entryId.Substring(slash + 1));
-        }
-
-        /// <summary>
         /// Moves an item into another folder of the profile; the item takes its new EntryID.
         /// </summary>
         public void Move(MailItem item, string folderId)

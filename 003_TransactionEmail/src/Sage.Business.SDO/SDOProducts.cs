@@ -49,7 +49,6 @@ namespace Sage.Business.SDO
         public double QuantityFreeStock { get { return _product.InStock - _product.Allocated; } }
 
         public double SalePrice { get { return (double)_product.SalePrice; } }
-        public double CostPrice { get { return (double)_product.CostPrice; } }
 
         /// <summary>
         /// The supplier's cost price for this product, in the base currency or converted to currencyCode

@@ -17,11 +17,8 @@ namespace Sage.Business.Tmail
     /// </remarks>
     public class StatusMessage
     {
-        private ConfigurationSettings _config;
-
         public StatusMessage(ConfigurationSettings config)
         {
-            _config = config;
             OriginatorID = -1;
             RemoteID = -1;
             OriginatorOrderInvoiceNumber = RemoteOrderInvoiceNumber = OriginatorParty = Party = RemoteParty = string.Empty;

@@ -75,8 +75,6 @@ namespace Sage.Data.Tmail.TmailTableAdapters
             _keyColumn = table.Columns[0].ColumnName;
         }
 
-        public string ConnectionString { get { return _connectionString; } }
-
         /// <summary>
         /// The query the Get methods filter, with the table aliased as t.
         /// </summary>

@@ -47,9 +47,6 @@ namespace Sage.Data.Tmail
                 key.AutoIncrementStep = -1;
             }
 
-            /// <summary>The key column.</summary>
-            public DataColumn KeyColumn { get { return Columns[0]; } }
-
             public TRow this[int index] { get { return (TRow)Rows[index]; } }
 
             protected DataColumn AddColumn(string name, Type type, object defaultValue = null)
@@ -155,8 +152,6 @@ namespace Sage.Data.Tmail
                 AddColumn("EventMeaning", typeof(string)).ExtendedProperties[NotStored] = true;
             }
 
-            public MessageHistoryRow NewMessageHistoryRow() { return NewTypedRow(); }
-            public void AddMessageHistoryRow(MessageHistoryRow row) { Rows.Add(row); }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new MessageHistoryRow(builder); }
         }
 
