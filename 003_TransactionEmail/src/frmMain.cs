@@ -2316,7 +2316,7 @@ namespace Transaction_Email
 
         /// <summary>
         /// Designer layout. Tree node tags "1" to "4" are parsed as locations, the file watcher
-        /// only raises events for *.XML, and KeyPreview is on for frmMain_KeyDown.
+        /// only raises events for *.xml, and KeyPreview is on for frmMain_KeyDown.
         /// </summary>
         private void InitializeComponent()
         {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Sage.Data.Tmail;
 using Sage.Data.Tmail.Enums;
-using Sage.Business.SDO;
 
 namespace Transaction_Email
 {
@@ -122,28 +121,12 @@ namespace Transaction_Email
         }
 
         /// <summary>
-        /// Stores the changes once every product (and nominal) code is one the accounts know;
-        /// otherwise says which is not and keeps the dialog open.
+        /// Stores the changes in the product mapping tables.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
             _dgvMatches.EndEdit();
             _bsMatches.EndEdit();
-            SDOProducts products = new SDOProducts(_config.AccountsLocation);
-            SDONominalAccounts nominals = new SDONominalAccounts(_config.AccountsLocation);
-            foreach (DataRow row in _matches.Rows)
-            {
-                if (row.RowState == DataRowState.Deleted) continue;
-                string product = row["SageProductCode"].ToString();
-                string nominal = _supplier ? row["SageNLCode"].ToString() : string.Empty;
-                if (!products.Find(product, false) || (nominal != string.Empty && !nominals.Find(nominal, false)))
-                {
-                    MessageBox.Show("The match for " + row["ProductCode"] + " names a product or nominal code that is not in the accounts.",
-                        TmailConstants.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    return;
-                }
-            }
-
             try
             {
                 _save();

@@ -7,7 +7,7 @@ namespace Transaction_Email
 {
     /// <summary>
     /// Lists the customers, suppliers, nominal accounts or products of the accounts data for the
-    /// user to pick one. Typing in the search box keeps the items whose code or name starts with it.
+    /// user to pick one.
     /// </summary>
     public class frmMapPickItem : Form
     {
@@ -27,9 +27,7 @@ namespace Transaction_Email
         }
 
         private readonly string _accountsLocation;
-        private List<SDOListItem> _items = new List<SDOListItem>();
         private readonly ListView _lvwItems = new ListView();
-        private readonly TextBox _txtSearch = new TextBox();
 
         public frmMapPickItem(string accountsLocation)
         {
@@ -49,13 +47,6 @@ namespace Transaction_Email
             _lvwItems.SetBounds(0, 0, 425, 225);
             _lvwItems.DoubleClick += new EventHandler(lvwItems_DoubleClick);
 
-            Label lblSearch = new Label();
-            lblSearch.Text = "Search";
-            lblSearch.SetBounds(1, 234, 45, 20);
-            _txtSearch.Name = "txtSearch";
-            _txtSearch.SetBounds(48, 231, 137, 20);
-            _txtSearch.TextChanged += new EventHandler(txtSearch_TextChanged);
-
             Button btnOK = new Button();
             btnOK.Name = "btnOK";
             btnOK.Text = "OK";
@@ -66,8 +57,7 @@ namespace Transaction_Email
             btnCancel.DialogResult = DialogResult.Cancel;
             btnCancel.SetBounds(347, 230, 75, 23);
 
-            // The search box comes first so that it has the focus when the list opens.
-            Controls.AddRange(new Control[] { _txtSearch, _lvwItems, lblSearch, btnOK, btnCancel });
+            Controls.AddRange(new Control[] { _lvwItems, btnOK, btnCancel });
             AcceptButton = btnOK;
             CancelButton = btnCancel;
         }
@@ -78,26 +68,30 @@ namespace Transaction_Email
         /// </summary>
         public string PickItem(eItemsTypes type, string currentCode)
         {
+            List<SDOListItem> items;
             switch (type)
             {
                 case eItemsTypes.Customer:
                     Text = "Select Customer";
-                    _items = new SDOCustomers(_accountsLocation).GetList();
+                    items = new SDOCustomers(_accountsLocation).GetList();
                     break;
                 case eItemsTypes.Supplier:
                     Text = "Select Supplier";
-                    _items = new SDOSuppliers(_accountsLocation).GetList();
+                    items = new SDOSuppliers(_accountsLocation).GetList();
                     break;
                 case eItemsTypes.NominalAll:
                     Text = "Select Nominal Account";
-                    _items = new SDONominalAccounts(_accountsLocation).GetList();
+                    items = new SDONominalAccounts(_accountsLocation).GetList();
                     break;
                 default:
                     Text = "Select Product";
-                    _items = new SDOProducts(_accountsLocation).GetList();
+                    items = new SDOProducts(_accountsLocation).GetList();
                     break;
             }
-            FillList();
+            foreach (SDOListItem item in items)
+            {
+                _lvwItems.Items.Add(new ListViewItem(new string[] { item.Code, item.Name }));
+            }
             SelectCode(currentCode ?? string.Empty);
 
             if (ShowDialog() != DialogResult.OK || _lvwItems.SelectedItems.Count == 0)
@@ -105,25 +99,6 @@ namespace Transaction_Email
                 return string.Empty;
             }
             return _lvwItems.SelectedItems[0].Text;
-        }
-
-        /// <summary>
-        /// Lists the items whose code or name starts with the search text.
-        /// </summary>
-        private void FillList()
-        {
-            string search = _txtSearch.Text;
-            _lvwItems.BeginUpdate();
-            _lvwItems.Items.Clear();
-            foreach (SDOListItem item in _items)
-            {
-                if (item.Code.StartsWith(search, StringComparison.OrdinalIgnoreCase)
-                    || (item.Name ?? string.Empty).StartsWith(search, StringComparison.OrdinalIgnoreCase))
-                {
-                    _lvwItems.Items.Add(new ListViewItem(new string[] { item.Code, item.Name }));
-                }
-            }
-            _lvwItems.EndUpdate();
         }
 
         /// <summary>
@@ -154,12 +129,6 @@ namespace Transaction_Email
                 found.Focused = true;
                 found.EnsureVisible();
             }
-        }
-
-        private void txtSearch_TextChanged(object sender, EventArgs e)
-        {
-            FillList();
-            SelectCode(string.Empty);
         }
 
         private void lvwItems_DoubleClick(object sender, EventArgs e)

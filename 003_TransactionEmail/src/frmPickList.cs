@@ -76,7 +76,7 @@ namespace Transaction_Email
                     return ConfigurationSettings.TransmissionMethod.Unknown;
                 }
                 
-                // The first character flags email and the second flags folder (Fax), and email wins when
+                // The first character flags email and the second flags fax, and email wins when
                 // both are set: "YY" and "YN" give Email, "NY" gives Fax, "NN" gives Unknown.
                 if (_selectedTransmission.Substring(0, 1) == "Y")
                 {

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using MailStore;
@@ -23,30 +22,19 @@ namespace TransactionEmail.Tests
     /// settings already stored.
     /// </summary>
     [Collection("MailStore")]
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : FormTestSupport
     {
-        private static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(SourcePath()), "../.."));
-        private readonly string _temp = Path.Combine(Path.GetTempPath(), "mainwindowtests-" + Guid.NewGuid().ToString("N"));
-        private readonly ConfigurationSettings _config;
         private frmMain _main;
 
         public MainWindowTests()
         {
-            Copy(Path.Combine(Root, "stubs/AccountsData/Demo"), Path.Combine(_temp, "company"));
-            Copy(Path.Combine(Root, "stubs/MailStore/Sample"), Path.Combine(_temp, "mail"));
-            Environment.SetEnvironmentVariable(MailSession.RootVariable, Path.Combine(_temp, "mail"));
-            _config = new ConfigurationSettings(Path.Combine(_temp, "company"));
-            CheckConfig.SetDefaults(_config.INIFilePath);
             _config.HasConfiguration = true;
-            _config.MAPIProfile = "Demo";
-            _config.MAPIPassword = "demo";
-            _config.MailFolder = _config.MailFolderID = "Inbox";
             _config.VATMapping = "ZSEZOLZZOO" + new string('Z', 90);
             _config.SendReceiptStatusMsg = ConfigurationSettings.StatusMsgAction.NeitherCreateNorSend;
             _config.AutoReleaseOutgoingMessages = false;
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (_main != null && !_main.IsDisposed)
             {
@@ -54,9 +42,7 @@ namespace TransactionEmail.Tests
                 _main.Close();
                 _main.Dispose();
             }
-            SDOConnectionFactory.DisposeConnection(_config.AccountsLocation);
-            Environment.SetEnvironmentVariable(MailSession.RootVariable, null);
-            Directory.Delete(_temp, true);
+            base.Dispose();
         }
 
         [Fact]
@@ -77,7 +63,7 @@ namespace TransactionEmail.Tests
             Open(dialog =>
             {
                 shown.Add(dialog);
-                Find<Button>(dialog, "btnOK").PerformClick();
+                Click(dialog, "btnOK");
             });
             Assert.IsType<frmOptions>(shown.Single());
             Assert.True(_config.HasConfiguration);
@@ -91,7 +77,7 @@ namespace TransactionEmail.Tests
             _config.TransmissionIncomingFolderBasic = true;
             Open();
             Assert.Empty(Subjects());
-            File.WriteAllText(Path.Combine(_config.ImportFolder, "PO-1001.xml"), Attachment("order"));
+            File.WriteAllText(Path.Combine(_config.ImportFolder, "PO-1001.xml"), Sample("order"));
             Click("tsbCollectIncoming");
             Assert.Equal(new[] { "Order PO-1001" }, Subjects());
         }
@@ -129,7 +115,8 @@ namespace TransactionEmail.Tests
             Assert.True(Field<Panel>("pnlMessageHistory").Visible);
             DataGridView history = Field<DataGridView>("dgvHistory");
             Assert.Equal("Message received", history.Rows[0].Cells["EventMeaning"].Value);
-            Handler("frmMain_KeyDown", new KeyEventArgs(Keys.F12));
+            Handler(_main, "frmMain_KeyDown", new KeyEventArgs(Keys.F12));
+            Settle();
             Select(1);
             Assert.True(Field<Panel>("pnlMessagDetails").Visible);
             Assert.Equal("Invoice INV-5001", Field<TextBox>("txtSubject").Text);
@@ -153,9 +140,9 @@ namespace TransactionEmail.Tests
         {
             Open();
             Select(1);
-            Click("ignoreToolStripButton", box => Press(box, "No"));
+            Click("ignoreToolStripButton", box => Click(box, "No"));
             Assert.Equal(2, Records(eLocation.Inbox).Count);
-            Click("deleteToolStripButton", box => Press(box, "Yes"));
+            Click("deleteToolStripButton", box => Click(box, "Yes"));
             Assert.Equal(new[] { "Order PO-1001" }, Records(eLocation.Inbox).Select(r => r.Subject).ToArray());
             Assert.Equal(new[] { "Order PO-1001" }, Subjects());
         }
@@ -169,7 +156,7 @@ namespace TransactionEmail.Tests
             {
                 Assert.IsType<frmMapMessage>(dialog);
                 Assert.Equal(2, Find<DataGridView>(dialog, "dgvLines").RowCount);
-                Press(dialog, "Cancel");
+                Click(dialog, "Cancel");
             });
             Assert.Equal(eStatus.eMatching, Records(eLocation.Inbox)[1].Status);
         }
@@ -184,7 +171,7 @@ namespace TransactionEmail.Tests
             Click("addToAccountsToolStripButton", box =>
             {
                 prompts.Add(box.Text);
-                Press(box, "Yes");
+                Click(box, "Yes");
             });
             Assert.Equal(new[] { "Add Order to Accounts" }, prompts);
             Assert.Equal("PART01", AccountsData.Company.Load(_config.AccountsLocation).Documents.Single().AccountRef);
@@ -211,7 +198,7 @@ namespace TransactionEmail.Tests
             Click("enterByHandToolStripButton", dialog =>
             {
                 dialog.Controls.OfType<TextBox>().Single().Text = "42";
-                Press(dialog, "OK");
+                Click(dialog, "OK");
             });
             MessageRecord order = Records(eLocation.Ignored).Single();
             Assert.Equal(eStatus.Complete, order.Status);
@@ -246,11 +233,11 @@ namespace TransactionEmail.Tests
                 if (dialog is frmEditEmailAdrress)
                 {
                     dialog.Controls.OfType<TextBox>().Single().Text = "accounts@example.org";
-                    Press(dialog, "OK");
+                    Click(dialog, "OK");
                 }
                 else
                 {
-                    Press(dialog, "Yes");
+                    Click(dialog, "Yes");
                 }
             });
             Assert.Equal(eLocation.Sent, new MessageRecord(invoice.MessageID, _config).Location);
@@ -276,7 +263,7 @@ namespace TransactionEmail.Tests
             Click("editEmailToolStripButton", dialog =>
             {
                 dialog.Controls.OfType<TextBox>().Single().Text = "accounts@example.org";
-                Press(dialog, "OK");
+                Click(dialog, "OK");
             });
             MessageRecord invoice = Records(eLocation.Outbox).Single();
             Assert.Equal("accounts@example.org", invoice.To);
@@ -400,53 +387,16 @@ namespace TransactionEmail.Tests
         private void Open(Action<Form> answer = null)
         {
             _main = new frmMain(_config.AccountsLocation);
-            Drive(_main.Show, answer);
+            Drive(() => { _main.Show(); Settle(); }, answer);
         }
 
         /// <summary>
-        /// Presses a toolbar button or menu item of the main window.
+        /// Presses a toolbar button or menu item of the main window, handing each dialog it opens to answer, and
+        /// lets the window finish its background work.
         /// </summary>
         private void Click(string item, Action<Form> answer = null)
         {
-            Drive(Field<ToolStripItem>(item).PerformClick, answer);
-        }
-
-        /// <summary>
-        /// Runs act, handing each dialog it opens to answer; a dialog nobody expects (such as an error box) is closed
-        /// and fails the test. Then lets the window finish its background work.
-        /// </summary>
-        private void Drive(Action act, Action<Form> answer)
-        {
-            List<Form> handled = new List<Form>();
-            Exception failure = null;
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (sender, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !(f is frmInitialise) && !handled.Contains(f));
-                if (dialog == null) { return; }
-                handled.Add(dialog);
-                try
-                {
-                    if (answer == null) { throw new InvalidOperationException("Unexpected dialog: " + dialog.Text); }
-                    answer(dialog);
-                }
-                catch (Exception ex)
-                {
-                    failure = failure ?? ex;
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            try
-            {
-                act();
-                Settle();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            if (failure != null) { throw new Exception(failure.Message, failure); }
+            Drive(() => { Field<ToolStripItem>(item).PerformClick(); Settle(); }, answer);
         }
 
         /// <summary>
@@ -466,13 +416,7 @@ namespace TransactionEmail.Tests
 
         private T Field<T>(string name)
         {
-            return (T)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(_main);
-        }
-
-        private void Handler(string name, EventArgs e)
-        {
-            typeof(frmMain).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_main, new object[] { _main, e });
-            Settle();
+            return Field<T>(_main, name);
         }
 
         private void Select(int row)
@@ -502,22 +446,6 @@ namespace TransactionEmail.Tests
             return order;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>Presses the dialog's button with this caption.</summary>
-        private static void Press(Form dialog, string text)
-        {
-            AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", string.Empty) == text).PerformClick();
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
-        }
-
         private List<MessageRecord> Records(eLocation location)
         {
             return new MessageTableAdapterExtender(TmailConstants.ConnectionStringNoDb + _config.DatabasePath).GetDataByLocation((int)location)
@@ -527,37 +455,6 @@ namespace TransactionEmail.Tests
         private static List<MailItem> Mail(string profile, string folder)
         {
             return MailSession.Logon(profile, profile.ToLowerInvariant()).GetItems(folder);
-        }
-
-        private static string Attachment(string kind)
-        {
-            return System.Xml.Linq.XDocument.Load(Directory.GetFiles(Path.Combine(Root, "stubs/MailStore/Sample/Demo/Inbox"), "*-" + kind + ".xml").Single())
-                .Root.Element("Attachment").Value;
-        }
-
-        private static System.Xml.XmlDocument Xml(string xml)
-        {
-            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
-            doc.LoadXml(xml);
-            return doc;
-        }
-
-        private static string SourcePath([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-            {
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            }
-            foreach (string dir in Directory.GetDirectories(from))
-            {
-                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
-            }
         }
     }
 }

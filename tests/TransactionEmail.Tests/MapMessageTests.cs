@@ -1,12 +1,6 @@
 using System;
 using System.Drawing;
-using System.IO;
-using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Xml;
-using System.Xml.Linq;
 using Sage.Business.SDO;
 using Sage.Business.Tmail;
 using Sage.Data.Tmail;
@@ -21,34 +15,19 @@ namespace TransactionEmail.Tests
     /// the sample order or invoice stored as a message record.
     /// </summary>
     [Collection("MailStore")]
-    public class MapMessageTests : IDisposable
+    public class MapMessageTests : FormTestSupport
     {
-        private readonly string _company = Path.Combine(Path.GetTempPath(), "mapmessagetests-" + Guid.NewGuid().ToString("N"));
-        private readonly ConfigurationSettings _config;
-
         public MapMessageTests()
         {
-            Directory.CreateDirectory(_company);
-            foreach (string file in Directory.GetFiles(Path.Combine(Root(), "stubs/AccountsData/Demo")))
-            {
-                File.Copy(file, Path.Combine(_company, Path.GetFileName(file)));
-            }
-            _config = new ConfigurationSettings(_company);
             _config.VATMapping = "ZSEZOLZZOO";
             _config.PriceTolerance = 5;
-        }
-
-        public void Dispose()
-        {
-            SDOConnectionFactory.DisposeConnection(_company);
-            Directory.Delete(_company, true);
         }
 
         [Fact]
         public void AccountLookupFillsTheAccount()
         {
             frmMapMessage form = Open(Store("order", eMsgTypeID.Order));
-            PickAccount(form, "PART");
+            PickAccount(form);
             Assert.Equal("PART01", Find<TextBox>(form, "txtAccRef").Text);
             Assert.Equal("Partner Supplies Ltd", Find<TextBox>(form, "txtAccountName").Text);
             Assert.Equal("Unit 4, Mill Lane\r\nLeeds\r\nLS1 4AB", Find<TextBox>(form, "txtAddress").Text);
@@ -69,11 +48,7 @@ namespace TransactionEmail.Tests
                 Assert.Equal("Line 2 of 3", Find<Label>(dialog, "lblRecordNum").Text);
                 Assert.Equal("Deliver with the widgets.", Find<DataGridView>(dialog, "dgvNotes").Rows[0].Cells[0].Value);
                 Click(dialog, "btnNextLine");
-                Drive(() => Click(dialog, "btnLookupProduct"), pick =>
-                {
-                    Find<TextBox>(pick, "txtSearch").Text = "FIT";
-                    Click(pick, "btnOK");
-                });
+                Drive(() => Click(dialog, "btnLookupProduct"), pick => Pick(pick, "FIT"));
                 Assert.Equal("FIT", Find<TextBox>(dialog, "txtProductCode").Text);
                 Assert.Equal("Fitting service, per hour", Find<TextBox>(dialog, "txtSageDescription").Text);
                 Click(dialog, "btnOK");
@@ -90,11 +65,7 @@ namespace TransactionEmail.Tests
             MsgTransactionLine paper = ((System.Collections.Generic.List<MsgTransactionLine>)lines.DataSource)[1];
             Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colOptions"].Index, 1)), dialog =>
             {
-                Drive(() => Click(dialog, "btnLookupNominal"), pick =>
-                {
-                    Find<TextBox>(pick, "txtSearch").Text = "7500";
-                    Click(pick, "btnOK");
-                });
+                Drive(() => Click(dialog, "btnLookupNominal"), pick => Pick(pick, "7500"));
                 Assert.Equal("Office costs", Find<TextBox>(dialog, "txtNominalName").Text);
                 Find<ComboBox>(dialog, "cboTaxCodes").SelectedValue = 9;
                 Handler(dialog, "cboTaxCodes_SelectedIndexChanged", EventArgs.Empty);
@@ -178,15 +149,11 @@ namespace TransactionEmail.Tests
         {
             MessageRecord record = Store("order", eMsgTypeID.Order);
             frmMapMessage form = Open(record);
-            PickAccount(form, "PART");
+            PickAccount(form);
             DataGridView lines = Find<DataGridView>(form, "dgvLines");
             Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colOptions"].Index, 2)), dialog =>
             {
-                Drive(() => Click(dialog, "btnLookupProduct"), pick =>
-                {
-                    Find<TextBox>(pick, "txtSearch").Text = "FIT";
-                    Click(pick, "btnOK");
-                });
+                Drive(() => Click(dialog, "btnLookupProduct"), pick => Pick(pick, "FIT"));
                 Click(dialog, "btnOK");
             });
             Click(form, "btnOK");
@@ -219,83 +186,17 @@ namespace TransactionEmail.Tests
 
         private frmMapMessage Open(MessageRecord record)
         {
-            frmMapMessage form = new frmMapMessage(record, _config);
-            form.Show();
-            Application.DoEvents();
-            return form;
+            return Show(new frmMapMessage(record, _config));
         }
 
-        private static void PickAccount(Form form, string search)
+        private static void PickAccount(Form form)
         {
-            Drive(() => Click(form, "btnAccountLookup"), pick =>
-            {
-                Find<TextBox>(pick, "txtSearch").Text = search;
-                Click(pick, "btnOK");
-            });
+            Drive(() => Click(form, "btnAccountLookup"), pick => Pick(pick, "PART01"));
         }
 
         private MsgTransaction Parse(string xml)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xml);
-            return new MsgTransaction(doc, _config);
-        }
-
-        private static string Sample(string kind)
-        {
-            string file = Directory.GetFiles(Path.Combine(Root(), "stubs/MailStore/Sample/Demo/Inbox"), "*-" + kind + ".xml")[0];
-            return XElement.Load(file).Element("Attachment").Value;
-        }
-
-        /// <summary>
-        /// Runs start, which opens a modal dialog, and acts on that dialog once it shows. A failure inside closes
-        /// the dialog and is thrown here.
-        /// </summary>
-        private static void Drive(Action start, Action<Form> step)
-        {
-            int before = Application.OpenForms.Count;
-            Exception failure = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (Application.OpenForms.Count <= before) return;
-                timer.Stop();
-                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-                try
-                {
-                    step(dialog);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            start();
-            timer.Dispose();
-            if (failure != null) throw new Exception("In the dialog: " + failure.Message, failure);
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        private static void Click(Control parent, string name)
-        {
-            Find<Button>(parent, name).PerformClick();
-        }
-
-        /// <summary>Calls a wired handler that opens a modal dialog (links and grid cells have no PerformClick).</summary>
-        private static void Handler(Form form, string name, EventArgs e)
-        {
-            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, e });
-        }
-
-        private static string Root([CallerFilePath] string path = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(path), "../..");
+            return new MsgTransaction(Xml(xml), _config);
         }
     }
 }

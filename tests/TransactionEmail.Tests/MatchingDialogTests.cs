@@ -1,8 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Sage.Business.SDO;
 using Sage.Data.Tmail;
@@ -18,20 +14,12 @@ namespace TransactionEmail.Tests
     /// </summary>
     // In the options dialog tests' collection, so that no two tests drive forms at once.
     [Collection("MailStore")]
-    public class MatchingDialogTests : IDisposable
+    public class MatchingDialogTests : FormTestSupport
     {
-        private readonly string _company = Path.Combine(Path.GetTempPath(), "matchingtests-" + Guid.NewGuid().ToString("N"));
-        private readonly ConfigurationSettings _config;
         private readonly string _connection;
 
         public MatchingDialogTests()
         {
-            Directory.CreateDirectory(_company);
-            foreach (string file in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(SourcePath()), "../../stubs/AccountsData/Demo")))
-            {
-                File.Copy(file, Path.Combine(_company, Path.GetFileName(file)));
-            }
-            _config = new ConfigurationSettings(_company);
             _connection = TmailConstants.ConnectionStringNoDb + _config.DatabasePath;
             SupplierMappingTableAdapterExtender suppliers = new SupplierMappingTableAdapterExtender(_connection);
             Tmail.SupplierMappingDataTable table = suppliers.GetSupplierMappings();
@@ -48,12 +36,6 @@ namespace TransactionEmail.Tests
             prodTable.Rows.Add(null, "PART01", "PS-B", "BOLT10", "");
             prodTable.Rows.Add(null, "OFF01", "OW-P", "PAPER", "7500");
             products.Update(prodTable);
-        }
-
-        public void Dispose()
-        {
-            SDOConnectionFactory.DisposeConnection(_company);
-            Directory.Delete(_company, true);
         }
 
         [Fact]
@@ -85,17 +67,16 @@ namespace TransactionEmail.Tests
             PickPartner(form, "Euro");
             Drive(() => Click(form, "btnLookupSageRef"), dialog =>
             {
-                Find<TextBox>(dialog, "txtSearch").Text = "partner";
-                Click(dialog, "btnOK");
+                Pick(dialog, "PART01");
             });
             Assert.Equal("Partner Supplies Ltd", Find<TextBox>(form, "txtSageAccName").Text);
 
             string memo = null;
-            Drive(() => Handler(form, "llbViewAccount_LinkClicked"), dialog =>
+            Drive(() => Handler(form, "llbViewAccount_LinkClicked", null), dialog =>
             {
                 Assert.Equal("PART01", Find<TextBox>(dialog, "txtAccRef").Text);
                 Assert.Equal("Sam Price", Find<TextBox>(dialog, "txtContact").Text);
-                Drive(() => Handler(dialog, "llbViewMemo_LinkClicked"), memoDialog =>
+                Drive(() => Handler(dialog, "llbViewMemo_LinkClicked", null), memoDialog =>
                 {
                     memo = Find<TextBox>(memoDialog, "txtMemo").Text;
                     memoDialog.Close();
@@ -115,8 +96,7 @@ namespace TransactionEmail.Tests
             Drive(() => Click(form, "btnLookupNominal"), dialog =>
             {
                 Assert.Equal(4, Find<ListView>(dialog, "lvwItems").Items.Count);
-                Find<TextBox>(dialog, "txtSearch").Text = "Materials";
-                Click(dialog, "btnOK");
+                Pick(dialog, "5000");
             });
             Assert.Equal("Materials purchased", Find<TextBox>(form, "txtNominalDescription").Text);
             Click(form, "btnSave");
@@ -138,11 +118,7 @@ namespace TransactionEmail.Tests
                 DataGridView grid = Find<DataGridView>(dialog, "dgvMatches");
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal("PS-B", grid.Rows[0].Cells["colProductCode"].Value);
-                Drive(() => Click(dialog, "btnProduct"), pick =>
-                {
-                    Find<TextBox>(pick, "txtSearch").Text = "FIT";
-                    Click(pick, "btnOK");
-                });
+                Drive(() => Click(dialog, "btnProduct"), pick => Pick(pick, "FIT"));
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 Click(dialog, "btnDelete");
                 Click(dialog, "btnOK");
@@ -186,10 +162,7 @@ namespace TransactionEmail.Tests
 
         private frmMaintainMatching Open(eMapType mapType)
         {
-            frmMaintainMatching form = new frmMaintainMatching(mapType, _config);
-            form.Show();
-            Application.DoEvents();
-            return form;
+            return Show(new frmMaintainMatching(mapType, _config));
         }
 
         private static void PickPartner(Form form, string search)
@@ -199,57 +172,6 @@ namespace TransactionEmail.Tests
                 Find<TextBox>(dialog, "txtSearchRef").Text = search;
                 Click(dialog, "btnOK");
             });
-        }
-
-        /// <summary>
-        /// Runs start, which opens a modal dialog, and acts on that dialog once it shows. A failure inside closes
-        /// the dialog and is thrown here.
-        /// </summary>
-        private static void Drive(Action start, Action<Form> step)
-        {
-            int before = Application.OpenForms.Count;
-            Exception failure = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (Application.OpenForms.Count <= before) return;
-                timer.Stop();
-                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-                try
-                {
-                    step(dialog);
-                }
-                catch (Exception ex)
-                {
-                    failure = ex;
-                    dialog.Close();
-                }
-            };
-            timer.Start();
-            start();
-            timer.Dispose();
-            if (failure != null) throw new Exception("In the dialog: " + failure.Message, failure);
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        private static void Click(Control parent, string name)
-        {
-            Find<Button>(parent, name).PerformClick();
-        }
-
-        /// <summary>Calls a link's wired handler (a link label has no PerformClick).</summary>
-        private static void Handler(Form form, string name)
-        {
-            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
-        }
-
-        private static string SourcePath([CallerFilePath] string path = "")
-        {
-            return path;
         }
     }
 }
