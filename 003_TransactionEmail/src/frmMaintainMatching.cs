@@ -75,9 +75,6 @@ namespace Transaction_Email
             //
             // Required for Windows Form Designer support
             //
-            // Mono sizes a form with no control box as captionless while its Text is empty and keeps that size
-            // once the Text is set, which cuts off the bottom of the dialog; giving it a caption first avoids that.
-            this.Text = " ";
             InitializeComponent();
             _mapType = MapType;
             _config = Config;
@@ -1039,7 +1036,6 @@ namespace Transaction_Email
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(458, 478);
-            this.ControlBox = false;
             this.Controls.Add(this.pnlNominalMatch);
             this.Controls.Add(this.pnlSageMatch);
             this.Controls.Add(this.btnProducts);
@@ -1049,6 +1045,8 @@ namespace Transaction_Email
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.pnlCustomerMatch);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            // Set after the border style, which would otherwise shrink the client area under Mono.
+            this.ControlBox = false;
             this.Name = "frmMaintainMatching";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -160,13 +160,14 @@ namespace Transaction_Email
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(425, 186);
-            this.ControlBox = false;
             this.Controls.Add(this.lblSearch);
             this.Controls.Add(this.txtSearchRef);
             this.Controls.Add(this.dgvPickList);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            // Set after the border style, which would otherwise shrink the client area under Mono.
+            this.ControlBox = false;
             this.Name = "frmPickList";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

@@ -100,9 +100,6 @@ namespace Transaction_Email
         /// <param name="Config">ConfigurationSettings</param>
         public frmPickList(Sage.Data.Tmail.Enums.eMapType MapType, ConfigurationSettings Config)
         {
-            // Mono sizes a form with no control box as captionless while its Text is empty and keeps that size
-            // once the Text is set, which cuts off the bottom of the dialog; giving it a caption first avoids that.
-            this.Text = " ";
             InitializeComponent();
             _mapType = MapType;
             _config = Config;
