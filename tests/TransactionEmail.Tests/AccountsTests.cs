@@ -1,9 +1,9 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using Sage.Business.SDO;
 using Sage.Data.Tmail;
 using Xunit;
+using static TransactionEmail.Tests.TestData;
 
 namespace TransactionEmail.Tests
 {
@@ -12,16 +12,11 @@ namespace TransactionEmail.Tests
     /// </summary>
     public class AccountsTests : IDisposable
     {
-        private readonly string _company = Path.Combine(Path.GetTempPath(), "accountstests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _company = TempFolder("accountstests");
 
         public AccountsTests()
         {
-            Directory.CreateDirectory(_company);
-            string demo = Path.Combine(Path.GetDirectoryName(SourcePath()), "../../stubs/AccountsData/Demo");
-            foreach (string file in Directory.GetFiles(demo))
-            {
-                File.Copy(file, Path.Combine(_company, Path.GetFileName(file)));
-            }
+            CopyCompanyFile(_company);
         }
 
         public void Dispose()
@@ -129,11 +124,6 @@ namespace TransactionEmail.Tests
             SDODocument order = new SDODocument { Type = SDODocumentType.SalesOrder, AccountRef = account, Reference = "PO-1" };
             order.Lines.Add(new SDODocumentLine { ProductCode = product, TaxCode = 1, Quantity = 2.5, UnitPrice = 6 });
             return order;
-        }
-
-        private static string SourcePath([CallerFilePath] string path = "")
-        {
-            return path;
         }
     }
 }

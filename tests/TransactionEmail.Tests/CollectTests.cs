@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Xml;
-using System.Xml.Linq;
 using MailStore;
 using Sage.Business.SDO;
 using Sage.Business.Tmail;
@@ -12,6 +9,7 @@ using Sage.Data.Tmail;
 using Sage.Data.Tmail.Enums;
 using Sage.Interop;
 using Xunit;
+using static TransactionEmail.Tests.TestData;
 
 namespace TransactionEmail.Tests
 {
@@ -21,14 +19,12 @@ namespace TransactionEmail.Tests
     [Collection("MailStore")]
     public class CollectTests : IDisposable
     {
-        private static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(SourcePath()), "../.."));
-        private readonly string _temp = Path.Combine(Path.GetTempPath(), "collecttests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _temp = TempFolder("collecttests");
         private readonly ConfigurationSettings _config;
 
         public CollectTests()
         {
-            Copy(Path.Combine(Root, "stubs/MailStore/Sample"), Path.Combine(_temp, "mail"));
-            Environment.SetEnvironmentVariable(MailSession.RootVariable, Path.Combine(_temp, "mail"));
+            UseMailStoreCopy(Path.Combine(_temp, "mail"));
             _config = Company("demo", "Demo", "demo");
             _config.MailFolderID = "Inbox";
             _config.MoveToFolderID = "Inbox/Processed";
@@ -60,8 +56,8 @@ namespace TransactionEmail.Tests
             Assert.All(inbox, r => Assert.True(r.ValidChecksum && r.IsUnRead));
             Assert.Equal("partner@example.org", inbox[0].FromResolved);
             Assert.Equal("Partner Supplies Ltd", inbox[1].CompanyName);
-            Assert.Equal(leftInInbox, Items("Demo", "Inbox").Count);
-            Assert.Equal(2, Items("Demo", folder).Count(i => i.Attachments.Count > 0));
+            Assert.Equal(leftInInbox, Mail("Demo", "Inbox").Count);
+            Assert.Equal(2, Mail("Demo", folder).Count(i => i.Attachments.Count > 0));
         }
 
         [Fact]
@@ -71,7 +67,7 @@ namespace TransactionEmail.Tests
             new FileIO(_config.ImportFolder).CreateDirectories();
             string order = Path.Combine(_config.ImportFolder, "PO-1001.xml");
             string note = Path.Combine(_config.ImportFolder, "note.xml");
-            File.WriteAllText(order, XDocument.Load(Path.Combine(Root, "stubs/MailStore/Sample/Demo/Inbox/20240304100000-order.xml")).Root.Element("Attachment").Value);
+            File.WriteAllText(order, Sample("order"));
             File.WriteAllText(note, "<Note/>");
 
             FileIO import = new FileIO(_config.ImportFolder);
@@ -92,7 +88,7 @@ namespace TransactionEmail.Tests
         {
             _config.AutoReleaseOutgoingMessages = true;
             Directory.CreateDirectory(_config.ApplicationDataPath);
-            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/TransactionEmail/Outbound/SI-0001.xml"), Path.Combine(_config.ApplicationDataPath, "SI-0001.xml"));
+            File.Copy(OutboundInvoice, Path.Combine(_config.ApplicationDataPath, "SI-0001.xml"));
             FileIO outbound = new FileIO(_config.ApplicationDataPath);
             outbound.ProcessOutboundFile(outbound.ImportFiles[0], _config);
             Assert.Empty(Directory.GetFiles(_config.ApplicationDataPath));
@@ -103,7 +99,7 @@ namespace TransactionEmail.Tests
             Assert.Equal("Partner Supplies Ltd", invoice.CompanyName);
             Assert.True(invoice.Send());
             SendReceive("Demo", "demo");
-            MailItem mail = Items("Partner", "Inbox").Single();
+            MailItem mail = Mail("Partner", "Inbox").Single();
             Assert.Equal(_config.MsgSubject, mail.Subject);
             MsgTransaction sent = new MsgTransaction(Xml(mail.Attachments.Single().Content), _config);
             Assert.True(sent.ValidChecksum);
@@ -160,8 +156,7 @@ namespace TransactionEmail.Tests
         private ConfigurationSettings Company(string name, string profile, string password)
         {
             string folder = Path.Combine(_temp, "company", name);
-            Directory.CreateDirectory(folder);
-            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/Company.xml"), Path.Combine(folder, "Company.xml"));
+            CopyCompanyFile(folder);
             ConfigurationSettings config = new ConfigurationSettings(folder);
             config.MAPIProfile = profile;
             config.MAPIPassword = password;
@@ -186,47 +181,11 @@ namespace TransactionEmail.Tests
             }
         }
 
-        private static List<MessageRecord> Records(ConfigurationSettings config, eLocation location)
-        {
-            return new MessageTableAdapterExtender(TmailConstants.ConnectionStringNoDb + config.DatabasePath).GetDataByLocation((int)location)
-                .Rows.Cast<Tmail.MessageRow>().Select(r => new MessageRecord(r.MsgID, config)).ToList();
-        }
-
-        private static List<MailItem> Items(string profile, string folder)
-        {
-            return MailSession.Logon(profile, profile.ToLowerInvariant()).GetItems(folder);
-        }
-
         private static void SendReceive(string profile, string password)
         {
             using (OutlookInterop mail = new OutlookInterop(profile, password))
             {
                 mail.SendReceive();
-            }
-        }
-
-        private static XmlDocument Xml(string xml)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xml);
-            return doc;
-        }
-
-        private static string SourcePath([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-            {
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            }
-            foreach (string dir in Directory.GetDirectories(from))
-            {
-                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
             }
         }
     }

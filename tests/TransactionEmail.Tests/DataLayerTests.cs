@@ -4,6 +4,7 @@ using Sage.Business.Tmail;
 using Sage.Data.Tmail;
 using Sage.Data.Tmail.Enums;
 using Xunit;
+using static TransactionEmail.Tests.TestData;
 
 namespace TransactionEmail.Tests
 {
@@ -14,7 +15,7 @@ namespace TransactionEmail.Tests
     [Collection("MailStore")]
     public class DataLayerTests : IDisposable
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), "datalayertests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _folder = TempFolder("datalayertests");
 
         public DataLayerTests()
         {

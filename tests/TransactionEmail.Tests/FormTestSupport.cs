@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Xml;
-using System.Xml.Linq;
 using MailStore;
 using Sage.Business.SDO;
 using Sage.Business.Tmail;
 using Sage.Data.Tmail;
 using Transaction_Email;
+using static TransactionEmail.Tests.TestData;
 
 namespace TransactionEmail.Tests
 {
@@ -21,15 +19,13 @@ namespace TransactionEmail.Tests
     /// </summary>
     public abstract class FormTestSupport : IDisposable
     {
-        protected static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(SourcePath()), "../.."));
-        protected readonly string _temp = Path.Combine(Path.GetTempPath(), "formtests-" + Guid.NewGuid().ToString("N"));
+        protected readonly string _temp = TempFolder("formtests");
         protected readonly ConfigurationSettings _config;
 
         protected FormTestSupport()
         {
             Copy(Path.Combine(Root, "stubs/AccountsData/Demo"), Path.Combine(_temp, "company"));
-            Copy(Path.Combine(Root, "stubs/MailStore/Sample"), Path.Combine(_temp, "mail"));
-            Environment.SetEnvironmentVariable(MailSession.RootVariable, Path.Combine(_temp, "mail"));
+            UseMailStoreCopy(Path.Combine(_temp, "mail"));
             _config = new ConfigurationSettings(Path.Combine(_temp, "company"));
             CheckConfig.SetDefaults(_config.INIFilePath);
             _config.MAPIPassword = "demo";
@@ -125,43 +121,9 @@ namespace TransactionEmail.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
-        /// <summary>
-        /// The message document of the sample order or invoice mail.
-        /// </summary>
-        protected static string Sample(string kind)
-        {
-            string file = Directory.GetFiles(Path.Combine(Root, "stubs/MailStore/Sample/Demo/Inbox"), "*-" + kind + ".xml").Single();
-            return XElement.Load(file).Element("Attachment").Value;
-        }
-
-        protected static XmlDocument Xml(string xml)
-        {
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xml);
-            return doc;
-        }
-
         private static IEnumerable<Control> AllControls(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
-        }
-
-        private static string SourcePath([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-            {
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            }
-            foreach (string dir in Directory.GetDirectories(from))
-            {
-                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
-            }
         }
     }
 }

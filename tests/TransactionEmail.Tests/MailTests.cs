@@ -1,12 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using MailStore;
 using Sage.Business.Tmail;
 using Sage.Data.Tmail;
 using Sage.Interop;
 using Xunit;
+using static TransactionEmail.Tests.TestData;
 
 namespace TransactionEmail.Tests
 {
@@ -16,12 +16,11 @@ namespace TransactionEmail.Tests
     [Collection("MailStore")]
     public class MailTests : IDisposable
     {
-        private readonly string _store = Path.Combine(Path.GetTempPath(), "mailtests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _store = TempFolder("mailtests");
 
         public MailTests()
         {
-            Copy(Path.Combine(Path.GetDirectoryName(SourcePath()), "../../stubs/MailStore/Sample"), _store);
-            Environment.SetEnvironmentVariable(MailSession.RootVariable, _store);
+            UseMailStoreCopy(_store);
         }
 
         public void Dispose()
@@ -98,24 +97,6 @@ namespace TransactionEmail.Tests
             Assert.False(CheckConfig.CheckProfile(""));
             Environment.SetEnvironmentVariable(MailSession.RootVariable, null);
             Assert.Empty(new ConfigurationSettings(_store).GetProfiles());
-        }
-
-        private static string SourcePath([CallerFilePath] string path = "")
-        {
-            return path;
-        }
-
-        private static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-            {
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            }
-            foreach (string dir in Directory.GetDirectories(from))
-            {
-                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
-            }
         }
     }
 }

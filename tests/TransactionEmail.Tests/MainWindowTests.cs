@@ -7,13 +7,13 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using MailStore;
 using Sage.Business.SDO;
 using Sage.Business.Tmail;
 using Sage.Data.Tmail;
 using Sage.Data.Tmail.Enums;
 using Transaction_Email;
 using Xunit;
+using static TransactionEmail.Tests.TestData;
 
 namespace TransactionEmail.Tests
 {
@@ -87,7 +87,7 @@ namespace TransactionEmail.Tests
         {
             _config.AutoReleaseOutgoingMessages = true;
             Open();
-            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/TransactionEmail/Outbound/SI-0001.xml"), Path.Combine(_config.ApplicationDataPath, "SI-0002.xml"));
+            File.Copy(OutboundInvoice, Path.Combine(_config.ApplicationDataPath, "SI-0002.xml"));
             Click("tsbCollectOutgoing");
             Assert.Equal(2, Records(eLocation.Sent).Count);
             Assert.Equal(2, Mail("Partner", "Inbox").Count);
@@ -347,11 +347,11 @@ namespace TransactionEmail.Tests
             Open();
             System.Windows.Forms.Timer timer = Field<System.Windows.Forms.Timer>("tmrImport");
             Assert.Equal(5 * 60 * 1000, timer.Interval);
-            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/TransactionEmail/Outbound/SI-0001.xml"), Path.Combine(_config.ApplicationDataPath, "SI-0002.xml"));
+            File.Copy(OutboundInvoice, Path.Combine(_config.ApplicationDataPath, "SI-0002.xml"));
             typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(timer, new object[] { EventArgs.Empty });
             Settle();
             Assert.Equal(2, Records(eLocation.Outbox).Count);
-            File.Copy(Path.Combine(Root, "stubs/AccountsData/Demo/TransactionEmail/Outbound/SI-0001.xml"), Path.Combine(_config.ApplicationDataPath, "SI-0003.xml"));
+            File.Copy(OutboundInvoice, Path.Combine(_config.ApplicationDataPath, "SI-0003.xml"));
             Assert.True(SpinWait.SpinUntil(() => { Settle(); return Records(eLocation.Outbox).Count == 3; }, 10000));
         }
 
@@ -448,13 +448,7 @@ namespace TransactionEmail.Tests
 
         private List<MessageRecord> Records(eLocation location)
         {
-            return new MessageTableAdapterExtender(TmailConstants.ConnectionStringNoDb + _config.DatabasePath).GetDataByLocation((int)location)
-                .Rows.Cast<Tmail.MessageRow>().Select(r => new MessageRecord(r.MsgID, _config)).ToList();
-        }
-
-        private static List<MailItem> Mail(string profile, string folder)
-        {
-            return MailSession.Logon(profile, profile.ToLowerInvariant()).GetItems(folder);
+            return TestData.Records(_config, location);
         }
     }
 }

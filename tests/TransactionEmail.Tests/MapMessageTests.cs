@@ -7,6 +7,7 @@ using Sage.Data.Tmail;
 using Sage.Data.Tmail.Enums;
 using Transaction_Email;
 using Xunit;
+using static TransactionEmail.Tests.TestData;
 
 namespace TransactionEmail.Tests
 {

@@ -3,14 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
-using System.Xml;
-using System.Xml.Linq;
 using Sage.Business.SDO;
 using Sage.Business.Tmail;
 using Sage.Data.Tmail;
 using Sage.Data.Tmail.Enums;
 using Xunit;
+using static TransactionEmail.Tests.TestData;
 
 namespace TransactionEmail.Tests
 {
@@ -20,16 +18,12 @@ namespace TransactionEmail.Tests
     /// </summary>
     public class MessagesTests : IDisposable
     {
-        private readonly string _company = Path.Combine(Path.GetTempPath(), "messagestests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _company = TempFolder("messagestests");
         private readonly ConfigurationSettings _config;
 
         public MessagesTests()
         {
-            Directory.CreateDirectory(_company);
-            foreach (string file in Directory.GetFiles(Path.Combine(Root(), "stubs/AccountsData/Demo")))
-            {
-                File.Copy(file, Path.Combine(_company, Path.GetFileName(file)));
-            }
+            CopyCompanyFile(_company);
             _config = new ConfigurationSettings(_company);
             // T0 zero, T1 standard, T2 exempt, T4/T8/T9 outside the scope, T5 lower.
             _config.VATMapping = "ZSEZOLZZOO";
@@ -244,23 +238,7 @@ namespace TransactionEmail.Tests
 
         private MsgTransaction Parse(string xml)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.LoadXml(xml);
-            return new MsgTransaction(doc, _config);
-        }
-
-        /// <summary>
-        /// The message attached to the sample mail of that kind ("order" or "invoice").
-        /// </summary>
-        private static string Sample(string kind)
-        {
-            string file = Directory.GetFiles(Path.Combine(Root(), "stubs/MailStore/Sample/Demo/Inbox"), "*-" + kind + ".xml").Single();
-            return XDocument.Load(file).Root.Element("Attachment").Value;
-        }
-
-        private static string Root([CallerFilePath] string path = "")
-        {
-            return Path.Combine(Path.GetDirectoryName(path), "../..");
+            return new MsgTransaction(Xml(xml), _config);
         }
     }
 }
