@@ -173,17 +173,21 @@ namespace MailStore
             {
                 return;
             }
-            foreach (MailItem item in GetItems(Outbox))
+            List<MailItem> items = GetItems(Outbox);
+            if (items.Count == 0)
             {
-                foreach (string profile in GetProfiles())
+                return;
+            }
+            // Each profile's address is read once, for all the items.
+            var inboxes = GetProfiles().Select(p => Path.Combine(Root, p))
+                .Select(path => new { Path = path, Address = (string)XDocument.Load(Path.Combine(path, ProfileFile)).Root.Element("Address") ?? string.Empty })
+                .Where(p => p.Address.Length > 0).ToList();
+            foreach (MailItem item in items)
+            {
+                foreach (var inbox in inboxes.Where(p => item.Recipients.Contains(p.Address, StringComparer.OrdinalIgnoreCase)))
                 {
-                    string path = Path.Combine(Root, profile);
-                    string address = (string)XDocument.Load(Path.Combine(path, ProfileFile)).Root.Element("Address") ?? string.Empty;
-                    if (address.Length > 0 && item.Recipients.Contains(address, StringComparer.OrdinalIgnoreCase))
-                    {
-                        Directory.CreateDirectory(Path.Combine(path, Inbox));
-                        Write(path, Inbox, item);
-                    }
+                    Directory.CreateDirectory(Path.Combine(inbox.Path, Inbox));
+                    Write(inbox.Path, Inbox, item);
                 }
                 Move(item, SentItems);
             }
