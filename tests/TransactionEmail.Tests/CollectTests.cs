@@ -132,12 +132,7 @@ namespace TransactionEmail.Tests
         {
             Collect(_config);
             List<MessageRecord> inbox = Records(_config, eLocation.Inbox);
-            MsgTransaction order = new MsgTransaction(Xml(inbox[0].HermesXMLDoc), _config);
-            order.Buyer.SageCode = "PART01";
-            order.Lines.Item(2).Product.SageCode = "FIT";
-            inbox[0].HermesXMLDoc = order.ToXMLString(_config);
-            inbox[0].Status = eStatus.Pending;
-            inbox[0].SaveToDatabase();
+            MatchSampleOrder(inbox[0], _config);
             int number = inbox[0].AddToAccounts();
             Assert.True(number > 0);
             inbox[1].DeleteFromDatabase();

@@ -436,12 +436,7 @@ namespace TransactionEmail.Tests
         private MessageRecord ReadyOrder()
         {
             MessageRecord order = Records(eLocation.Inbox)[0];
-            MsgTransaction transaction = new MsgTransaction(Xml(order.HermesXMLDoc), _config);
-            transaction.Buyer.SageCode = "PART01";
-            transaction.Lines.Item(2).Product.SageCode = "FIT";
-            order.HermesXMLDoc = transaction.ToXMLString(_config);
-            order.Status = eStatus.Pending;
-            order.SaveToDatabase();
+            MatchSampleOrder(order, _config);
             Click("tsbRefresh");
             return order;
         }

@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Linq;
 using MailStore;
+using Sage.Business.SDO;
 using Sage.Business.Tmail;
 using Sage.Data.Tmail;
 using Sage.Data.Tmail.Enums;
@@ -87,6 +88,20 @@ namespace TransactionEmail.Tests
         {
             return new MessageTableAdapterExtender(TmailConstants.ConnectionStringNoDb + config.DatabasePath).GetDataByLocation((int)location)
                 .Rows.Cast<Tmail.MessageRow>().Select(r => new MessageRecord(r.MsgID, config)).ToList();
+        }
+
+        /// <summary>
+        /// Matches the stored sample order to its customer and the product of its unknown third line, and marks it
+        /// ready to add to the accounts.
+        /// </summary>
+        public static void MatchSampleOrder(MessageRecord order, ConfigurationSettings config)
+        {
+            MsgTransaction transaction = new MsgTransaction(Xml(order.HermesXMLDoc), config);
+            transaction.Buyer.SageCode = "PART01";
+            transaction.Lines.Item(2).Product.SageCode = "FIT";
+            order.HermesXMLDoc = transaction.ToXMLString(config);
+            order.Status = eStatus.Pending;
+            order.SaveToDatabase();
         }
 
         /// <summary>
