@@ -55,10 +55,11 @@ namespace Sage.Business.SDO
             get
             {
                 SDOSetup setup = SDOSetupFactory.GetInstance(_config.AccountsLocation);
+                string vatMapping = _config.VATMapping;
                 char[] rates = new char[100];
                 for (int code = 0; code < 100; code++)
                 {
-                    TaxCodeMap map = new TaxCodeMap(code, _config.VATMapping, setup);
+                    TaxCodeMap map = new TaxCodeMap(code, vatMapping, setup);
                     rates[code] = map.IsInUse ? map.MappingCode : ' ';
                 }
                 return new string(rates);
