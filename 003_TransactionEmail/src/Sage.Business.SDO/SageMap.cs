@@ -166,6 +166,7 @@ namespace Sage.Business.SDO
             }
 
             SDOProducts products = new SDOProducts(_config.AccountsLocation);
+            string rates = BASDATaxRates;
             foreach (MsgTransactionLine line in t.Lines.Items)
             {
                 if (invoice && t.InvoiceMatchingType != eInvoiceMatchingType.eLineMatch && t.SageNLCode != string.Empty &&
@@ -191,7 +192,7 @@ namespace Sage.Business.SDO
                 }
                 if (line.LineTax.SageTaxRateCode < 0)
                 {
-                    MapTax(line, BASDATaxRates);
+                    MapTax(line, rates);
                 }
             }
 
