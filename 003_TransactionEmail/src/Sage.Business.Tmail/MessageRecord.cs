@@ -295,22 +295,24 @@ namespace Sage.Business.Tmail
             {
                 warnings.Add(string.Format("The account {0} is on hold.", t.Partner.SageCode));
             }
+            bool useTolerance = _config.UsePriceTolerance;
+            float tolerance = _config.PriceTolerance;
             foreach (MsgTransactionLine line in t.Lines.Items)
             {
                 if (line.LineTax.SageTaxRateCode < 0)
                 {
                     warnings.Add(string.Format("Line {0} has no tax code for tax category '{1}'.", line.LineNumber, line.LineTax.BASDACode));
                 }
-                if (!_config.UsePriceTolerance || !map.GetProduct(line.Product.SageCode)) { continue; }
+                if (!useTolerance || !map.GetProduct(line.Product.SageCode)) { continue; }
                 string band;
                 double price = invoice
                     ? map.Product.GetProductCostPrice(map.Supplier, t.ForeignCurrency, t.Header.TransactionCurrency, out band)
                     : map.Customer.GetProductSalePrice(map.Product, t.ForeignCurrency, t.Header.TransactionCurrency, out band);
                 double unitPrice = line.UnitPrice;
-                if (price > 0 && Math.Abs(unitPrice - price) / price * 100 > _config.PriceTolerance)
+                if (price > 0 && Math.Abs(unitPrice - price) / price * 100 > tolerance)
                 {
                     warnings.Add(string.Format("Line {0} ({1}): the price {2:0.00} differs from the accounts price {3:0.00} by more than {4}%.",
-                        line.LineNumber, line.Product.SageCode, unitPrice, price, _config.PriceTolerance));
+                        line.LineNumber, line.Product.SageCode, unitPrice, price, tolerance));
                 }
             }
             return warnings.Count - count;
