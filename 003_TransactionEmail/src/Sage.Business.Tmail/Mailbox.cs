@@ -25,7 +25,8 @@ namespace Sage.Business.Tmail
             _config = config;
             _mail = new OutlookInterop(config.MAPIProfile, config.MAPIPassword);
             if (config.MailFolderID != string.Empty) { _mail.FolderID = config.MailFolderID; }
-            for (int i = 1; i <= _mail.ItemCount; i++)
+            int count = _mail.ItemCount;
+            for (int i = 1; i <= count; i++)
             {
                 _items.Add(_mail.GetItem(i));
             }
