@@ -21,6 +21,22 @@ namespace TransactionEmail.Tests
             get { return new ConfigurationSettings(_config.AccountsLocation); }
         }
 
+        /// <summary>
+        /// Waits until the tax codes, which load in the background, are in the grid: only then does OK store the
+        /// tax mapping that the settings need to be valid.
+        /// </summary>
+        private static DataGridView WaitForTaxCodes(frmOptions options)
+        {
+            System.ComponentModel.BackgroundWorker worker = Field<System.ComponentModel.BackgroundWorker>(options, "bgwLoadTaxCodes");
+            for (int wait = 0; wait < 100 && worker.IsBusy; wait++)
+            {
+                System.Threading.Thread.Sleep(50);
+                Application.DoEvents();
+            }
+            Application.DoEvents();
+            return Find<DataGridView>(options, "dgvTaxMappings");
+        }
+
         [Fact]
         public void OptionsShowStoredSettingsAndOkStoresChanges()
         {
@@ -46,6 +62,7 @@ namespace TransactionEmail.Tests
                 poll.Value = 20;
                 Find<RadioButton>(options, "rbAcceptedNotCreate").Checked = true;
                 Find<RadioButton>(options, "rbProductCodeShowNone").Checked = true;
+                WaitForTaxCodes(options);
                 Click(options, "btnOK");
                 Assert.Equal(DialogResult.OK, options.DialogResult);
             }
@@ -75,12 +92,7 @@ namespace TransactionEmail.Tests
         {
             using (frmOptions options = Show(new frmOptions(_config)))
             {
-                DataGridView grid = Find<DataGridView>(options, "dgvTaxMappings");
-                for (int wait = 0; wait < 100 && !grid.Visible; wait++)
-                {
-                    System.Threading.Thread.Sleep(50);
-                    Application.DoEvents();
-                }
+                DataGridView grid = WaitForTaxCodes(options);
                 Assert.Equal(100, grid.Rows.Count);
                 Assert.Equal("Standard rate", grid.Rows[1].Cells["Description"].Value);
                 Assert.Equal(true, grid.Rows[8].Cells["IsECPurch"].Value);
