@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
 using PIServer;
 using Sage.PI.Client.Exceptions;
@@ -49,6 +51,29 @@ namespace Sage.PI.Client.Tests
         public void WriteKey(string key) { Key = key; Written.Add(key); }
         public void DeleteKeyFromMemory(string key) { }
         public void PiRequest(string userName, string companyContext, string request, string body, int statusCode) => Requests.Add(request);
+    }
+
+    /// <summary>
+    /// A synchronization context that runs every continuation on the one thread that started the job
+    /// </summary>
+    internal class OneThreadContext : SynchronizationContext
+    {
+        private readonly BlockingCollection<Action> _queue = new BlockingCollection<Action>();
+
+        public override void Post(SendOrPostCallback d, object state) => _queue.Add(() => d(state));
+
+        public static void Run(Func<Task> job)
+        {
+            var context = new OneThreadContext();
+            SetSynchronizationContext(context);
+            var task = job();
+            task.ContinueWith(_ => context._queue.CompleteAdding(), TaskScheduler.Default);
+            foreach (var next in context._queue.GetConsumingEnumerable())
+            {
+                next();
+            }
+            task.GetAwaiter().GetResult();
+        }
     }
 
     /// <summary>
@@ -269,8 +294,8 @@ namespace Sage.PI.Client.Tests
             var api = await CompanyApi();
             var oldKey = _keys.Key;
             _service.AskKeyRotation(_accountId);
-            // Off the test's synchronization context: the client waits for the new key synchronously.
-            await Task.Run(() => api.GetServerTimeNow());
+            // Awaited on a one-thread context, as a desktop program's UI thread does; blocking there never returns.
+            Assert.True(Task.Run(() => OneThreadContext.Run(() => api.GetServerTimeNow())).Wait(TimeSpan.FromSeconds(20)));
             Assert.NotEqual(oldKey, Assert.Single(_keys.Written));
             Assert.NotNull(await api.PostMandate(new MandateRequest { customerReference = "R1" }));
             _keys.Key = oldKey;

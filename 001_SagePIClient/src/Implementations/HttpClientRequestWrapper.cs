@@ -250,16 +250,15 @@ namespace Sage.PI.Client.Implementations
         /// <summary>
         /// Rotate the key stored in the signing-key provider.
         /// </summary>
-        private void RotateKey()
+        private async Task RotateKey()
         {
-            // Blocks on .Result inside an async call chain. Any failure, including a null key
-            // model, leaves the old key in place with no error shown.
+            // Any failure, including a null key model, leaves the old key in place with no error shown.
             try
             {
                 // Fetches the key through this same wrapper, so the key request itself goes
                 // through the same send and response handling.
                 var accountController = new AccountController(this, this._jsonSerializationWrapper, this._logger);
-                var signingKeyModel = accountController.GetSigningKey().Result;
+                var signingKeyModel = await accountController.GetSigningKey();
                 if (null != signingKeyModel)
                 {
                     _signingKeyProvider.WriteKey(signingKeyModel.signingKey);
@@ -278,7 +277,7 @@ namespace Sage.PI.Client.Implementations
             IEnumerable<string> headersExists;
             // Rotate key if required.
             if (rotateKeyIfRequired && response.Headers.TryGetValues("X-rotate-key", out headersExists)) {
-                RotateKey();
+                await RotateKey();
             }
             string responseBody = await response.Content.ReadAsStringAsync();
             if (!string.IsNullOrEmpty(responseBody))
