@@ -18,13 +18,13 @@ namespace Sage.Business.SDO
 
         internal Company Company { get; private set; }
 
-        /// <summary>The edition has sales orders (Financial Controller).</summary>
+        /// <summary>The edition keeps sales orders: received orders are added as orders, not invoices.</summary>
         public bool IsFincon
         {
             get { return Company.IsFincon; }
         }
 
-        /// <summary>The edition has sales orders (Client Manager).</summary>
+        /// <summary>Another edition that keeps sales orders: received orders are added as orders there too.</summary>
         public bool IsClientMgr
         {
             get { return Company.IsClientMgr; }
@@ -155,7 +155,6 @@ namespace Sage.Business.SDO
     {
         SalesOrder,
         SalesInvoice,
-        PurchaseOrder,
         PurchaseInvoice
     }
 
