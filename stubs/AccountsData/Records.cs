@@ -113,7 +113,6 @@ namespace AccountsData
     {
         SalesOrder,
         SalesInvoice,
-        PurchaseOrder,
         PurchaseInvoice
     }
 

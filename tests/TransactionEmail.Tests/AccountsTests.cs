@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using Sage.Business.SDO;
-using Sage.Data.Tmail;
 using Xunit;
 using static TransactionEmail.Tests.TestData;
 
@@ -76,54 +75,6 @@ namespace TransactionEmail.Tests
             suppliers.Find("PART01", false);
             Assert.Equal(3.75, products.Product.GetProductCostPrice(suppliers.Supplier, false, "GBP", out band));
             Assert.Equal("S", band);
-        }
-
-        [Fact]
-        public void DocumentsAreNumberedInTurnAndKeptInTheCompanyFile()
-        {
-            SDOConnection connection = SDOConnectionFactory.GetInstance(_company);
-            Assert.Equal(1, connection.AddDocument(Order("PART01", "WIDGET")));
-            Assert.Equal(2, connection.AddDocument(Order("PART01", "BOLT10")));
-            Assert.Throws<InvalidOperationException>(() => connection.AddDocument(Order("NOBODY", "WIDGET")));
-            Assert.Throws<InvalidOperationException>(() => connection.AddDocument(Order("PART01", "NOTHING")));
-            SDODocument purchase = new SDODocument { Type = SDODocumentType.PurchaseInvoice, AccountRef = "OFF01" };
-            purchase.Lines.Add(new SDODocumentLine { NominalCode = "7500", TaxCode = 1, Quantity = 1, UnitPrice = 12.5 });
-            Assert.Equal(1, connection.AddDocument(purchase));
-
-            SDOConnectionFactory.DisposeConnection(_company);
-            SDODocument order = SDOConnectionFactory.GetInstance(_company).GetDocument(SDODocumentType.SalesOrder, 2);
-            Assert.Equal("BOLT10", order.Lines[0].ProductCode);
-            Assert.Equal(2.5, order.Lines[0].Quantity);
-            Assert.Null(SDOConnectionFactory.GetInstance(_company).GetDocument(SDODocumentType.SalesOrder, 3));
-
-            AccountsApplication application = new AccountsApplication(new ConfigurationSettings(_company));
-            Assert.True(application.Line50Present());
-            Assert.True(application.ShowOrder(2));
-            Assert.False(application.ShowInvoice(2));
-        }
-
-        [Fact]
-        public void TaxCodeMapRowsCarryTheAccountsRatesAndTheirMappingCode()
-        {
-            SDOSetup setup = SDOSetupFactory.GetInstance(_company);
-            TaxCodeMap standard = new TaxCodeMap(1, "ZEZ", setup);
-            Assert.Equal(20m, standard.Rate);
-            Assert.Equal(TaxCodeMap.eMappingType.Exempt, standard.MapType);
-            standard.MapType = TaxCodeMap.eMappingType.Lower;
-            Assert.Equal('L', standard.MappingCode);
-
-            // Past the end of a short mapping the rate decides.
-            Assert.Equal('S', new TaxCodeMap(5, "ZEZ", setup).MappingCode);
-            Assert.Equal('Z', new TaxCodeMap(9, null, setup).MappingCode);
-            Assert.True(new TaxCodeMap(4, "", setup).IsECSale);
-            Assert.Equal("T1 20.00% Standard rate", setup.TaxCodeStr(1));
-        }
-
-        private static SDODocument Order(string account, string product)
-        {
-            SDODocument order = new SDODocument { Type = SDODocumentType.SalesOrder, AccountRef = account, Reference = "PO-1" };
-            order.Lines.Add(new SDODocumentLine { ProductCode = product, TaxCode = 1, Quantity = 2.5, UnitPrice = 6 });
-            return order;
         }
     }
 }

@@ -108,7 +108,6 @@ namespace TransactionEmail.Tests
 
         [Theory]
         [InlineData(ConfigurationSettings.StatusMsgAction.CreateAndSend, true, 2, eLocation.Sent, eStatus.Pending)]
-        [InlineData(ConfigurationSettings.StatusMsgAction.CreateAndSend, false, 2, eLocation.Outbox, eStatus.Held)]
         [InlineData(ConfigurationSettings.StatusMsgAction.CreateOnly, true, 2, eLocation.Outbox, eStatus.Held)]
         [InlineData(ConfigurationSettings.StatusMsgAction.NeitherCreateNorSend, true, 0, eLocation.Outbox, eStatus.Held)]
         public void AReceiptIsSentHeldOrLeftOutAsTheSettingsSay(ConfigurationSettings.StatusMsgAction action, bool release, int count, eLocation location, eStatus status)

@@ -10,24 +10,6 @@ namespace Sage.Data.Tmail
     /// </summary>
     public class Tmail : DataSet
     {
-        public Tmail()
-        {
-            DataSetName = "Tmail";
-            Tables.Add(new MessageDataTable());
-            Tables.Add(new MessageHistoryDataTable());
-            Tables.Add(new CustomerMappingDataTable());
-            Tables.Add(new SupplierMappingDataTable());
-            Tables.Add(new CustProdMappingDataTable());
-            Tables.Add(new SupplierProdMappingDataTable());
-        }
-
-        public MessageDataTable Message { get { return (MessageDataTable)Tables["Message"]; } }
-        public MessageHistoryDataTable MessageHistory { get { return (MessageHistoryDataTable)Tables["MessageHistory"]; } }
-        public CustomerMappingDataTable CustomerMapping { get { return (CustomerMappingDataTable)Tables["CustomerMapping"]; } }
-        public SupplierMappingDataTable SupplierMapping { get { return (SupplierMappingDataTable)Tables["SupplierMapping"]; } }
-        public CustProdMappingDataTable CustProdMapping { get { return (CustProdMappingDataTable)Tables["CustProdMapping"]; } }
-        public SupplierProdMappingDataTable SupplierProdMapping { get { return (SupplierProdMappingDataTable)Tables["SupplierProdMapping"]; } }
-
         /// <summary>
         /// Extended property that marks a column filled by a query but not stored by Update.
         /// </summary>

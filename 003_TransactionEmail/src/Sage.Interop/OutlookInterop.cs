@@ -16,13 +16,7 @@ namespace Sage.Interop
         /// </summary>
         public enum OlItemType
         {
-            olMailItem = 0,
-            olAppointmentItem = 1,
-            olContactItem = 2,
-            olTaskItem = 3,
-            olJournalItem = 4,
-            olNoteItem = 5,
-            olPostItem = 6
+            olMailItem = 0
         }
 
         private MailSession _session;
