@@ -24,6 +24,12 @@ namespace AccountsData
     {
         public const string FileName = "Company.xml";
 
+        /// <summary>
+        /// The special product codes, which no product record holds: S1, S2, S3 (non-stock and service items) and M
+        /// (message text). A document line may carry one.
+        /// </summary>
+        public static readonly string[] SpecialProductCodes = { "S1", "S2", "S3", "M" };
+
         private static readonly XmlSerializer _serializer = new XmlSerializer(typeof(Company));
 
         [XmlAttribute] public string Name { get; set; }
@@ -150,7 +156,7 @@ namespace AccountsData
             {
                 bool known = string.IsNullOrEmpty(line.ProductCode)
                     ? FindNominal(line.NominalCode) != null
-                    : FindProduct(line.ProductCode) != null;
+                    : FindProduct(line.ProductCode) != null || SpecialProductCodes.Contains(line.ProductCode.Trim(), StringComparer.OrdinalIgnoreCase);
                 if (!known)
                 {
                     throw new InvalidOperationException("Line '" + line.Description + "' has an unknown product or nominal code.");

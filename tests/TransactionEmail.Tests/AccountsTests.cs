@@ -70,7 +70,7 @@ namespace TransactionEmail.Tests
             customers.Find("EURO01", false);
             Assert.Equal(6.90, customers.Customer.GetProductSalePrice(products.Product, true, "EUR", out band));
             Assert.Equal(string.Empty, band);
-            Assert.Throws<InvalidOperationException>(() => customers.Customer.GetProductSalePrice(products.Product, true, "USD", out band));
+            Assert.Equal(0, customers.Customer.GetProductSalePrice(products.Product, true, "USD", out band));
 
             suppliers.Find("PART01", false);
             Assert.Equal(3.75, products.Product.GetProductCostPrice(suppliers.Supplier, false, "GBP", out band));

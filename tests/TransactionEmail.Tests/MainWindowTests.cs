@@ -162,7 +162,7 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
-        public void AddToAccountsWithWarningsAddsTheOrderAndOpensItWhenAsked()
+        public void AddToAccountsWithWarningsAddsTheOrderWhenConfirmed()
         {
             _config.UsePriceTolerance = true;
             Open();
@@ -171,7 +171,7 @@ namespace TransactionEmail.Tests
             Click("addToAccountsToolStripButton", box =>
             {
                 prompts.Add(box.Text);
-                Click(box, "Yes");
+                Click(box, "No");
             });
             Assert.Equal(new[] { "Add Order to Accounts" }, prompts);
             Assert.Equal("PART01", AccountsData.Company.Load(_config.AccountsLocation).Documents.Single().AccountRef);

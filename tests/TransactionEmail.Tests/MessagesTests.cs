@@ -169,7 +169,7 @@ namespace TransactionEmail.Tests
             Assert.Equal(eLocation.Inbox, new MessageRecord(unmatched.MessageID, _config).Location);
 
             order.Buyer.SageCode = "PART01";
-            order.Lines.Item(2).Product.SageCode = "FIT";
+            order.Lines.Item(2).Product.SageCode = "S1";
             MessageRecord record = Record(order.ToXMLString(_config), DateTime.Now);
             int number = record.AddToAccounts();
             Assert.True(number > 0);
@@ -180,7 +180,7 @@ namespace TransactionEmail.Tests
             SDODocument salesOrder = SDOConnectionFactory.GetInstance(_company).GetDocument(SDODocumentType.SalesOrder, number);
             Assert.Equal("PART01", salesOrder.AccountRef);
             Assert.Equal("PO-1001", salesOrder.Reference);
-            Assert.Equal(new[] { "WIDGET", "BOLT10", "FIT" }, salesOrder.Lines.Select(l => l.ProductCode));
+            Assert.Equal(new[] { "WIDGET", "BOLT10", "S1" }, salesOrder.Lines.Select(l => l.ProductCode));
 
             MsgTransaction invoice = Parse(Sample("invoice"));
             invoice.Supplier.SageCode = "PART01";
@@ -206,6 +206,12 @@ namespace TransactionEmail.Tests
             List<string> warnings = new List<string>();
             Assert.Equal(1, Record(order.ToXMLString(_config), DateTime.Now).GetWarnings(ref warnings));
             Assert.Contains("Line 3 (BOLT10)", warnings[0]);
+
+            // No prices are compared in a currency the accounts do not have.
+            order.Header.TransactionCurrency = "USD";
+            warnings.Clear();
+            Assert.Equal(1, Record(order.ToXMLString(_config), DateTime.Now).GetWarnings(ref warnings));
+            Assert.Contains("USD", warnings[0]);
         }
 
         [Fact]

@@ -5,8 +5,7 @@ using Sage.Data.Tmail;
 namespace Sage.Business.SDO
 {
     /// <summary>
-    /// The accounts program itself. Its stand-in cannot open a document on screen, so a document is
-    /// "shown" when it exists.
+    /// The accounts program itself: it opens a document on its document screen.
     /// </summary>
     public class AccountsApplication
     {
@@ -45,7 +44,10 @@ namespace Sage.Business.SDO
         {
             try
             {
-                return SDOConnectionFactory.GetInstance(_accountsLocation).GetDocument(type, number) != null;
+                Document document = SDOConnectionFactory.GetInstance(_accountsLocation).Company.FindDocument((DocumentType)type, number);
+                if (document == null) { return false; }
+                new DocumentWindow(document).Show();
+                return true;
             }
             catch (Exception ex)
             {

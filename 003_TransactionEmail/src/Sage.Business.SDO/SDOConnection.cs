@@ -89,7 +89,8 @@ namespace Sage.Business.SDO
         }
 
         /// <summary>
-        /// A base-currency price, converted to the currency when asked and the currency is not the base.
+        /// A base-currency price, converted to the currency when asked and the currency is not the base; no price
+        /// (0) in a currency the accounts do not have.
         /// </summary>
         internal double ToCurrency(decimal price, bool convertToForeign, string currencyCode)
         {
@@ -100,12 +101,7 @@ namespace Sage.Business.SDO
             }
 
             Currency currency = Company.FindCurrency(currencyCode);
-            if (currency == null)
-            {
-                throw new InvalidOperationException("Currency '" + currencyCode + "' is not set up in the accounts.");
-            }
-
-            return (double)Math.Round(price * currency.Rate, 2);
+            return currency == null ? 0 : (double)Math.Round(price * currency.Rate, 2);
         }
     }
 

@@ -41,6 +41,14 @@ namespace Sage.Business.SDO
             return GetTaxCode(code).Rate;
         }
 
+        /// <summary>
+        /// True when the accounts have the currency (another than the base one) set up.
+        /// </summary>
+        public bool HasCurrency(string code)
+        {
+            return _connection.Company.FindCurrency(code) != null;
+        }
+
         internal TaxCode GetTaxCode(int code)
         {
             return _connection.Company.FindTaxCode(code);

@@ -15,7 +15,7 @@ namespace Sage.Business.SDO
     /// </summary>
     public class SageMap
     {
-        private static readonly string[] _specialCodes = { "S1", "S2", "S3", "M" };
+        private static readonly string[] _specialCodes = AccountsData.Company.SpecialProductCodes;
         private static readonly string[] _specialDescriptions =
         {
             "Special non-stock item", "Special non-stock item, zero rated", "Special service item", "Message text"

@@ -280,8 +280,9 @@ namespace Sage.Business.Tmail
 
         /// <summary>
         /// Adds to warnings what the user should know before the order or invoice goes into the accounts: an
-        /// account on hold, lines without a tax code, and (when UsePriceTolerance is set) prices further than
-        /// PriceTolerance percent from the accounts' price. Returns the number of warnings added.
+        /// account on hold, a currency the accounts do not have, lines without a tax code, and (when UsePriceTolerance
+        /// is set) prices further than PriceTolerance percent from the accounts' price (none in a currency the accounts
+        /// do not have). Returns the number of warnings added.
         /// </summary>
         public int GetWarnings(ref List<string> warnings)
         {
@@ -294,6 +295,10 @@ namespace Sage.Business.Tmail
             if (found && (invoice ? map.Supplier.OnHold : map.Customer.OnHold))
             {
                 warnings.Add(string.Format("The account {0} is on hold.", t.Partner.SageCode));
+            }
+            if (t.ForeignCurrency && !SDOSetupFactory.GetInstance(_config.AccountsLocation).HasCurrency(t.Header.TransactionCurrency))
+            {
+                warnings.Add(string.Format("The currency {0} is not set up in the accounts.", t.Header.TransactionCurrency));
             }
             bool useTolerance = _config.UsePriceTolerance;
             float tolerance = _config.PriceTolerance;
