@@ -152,7 +152,8 @@ namespace MailStore
         }
 
         /// <summary>
-        /// Sends an item from this profile: it waits in the Outbox until the next send/receive.
+        /// Sends an item from this profile through the Outbox: delivered at once, as send/receive does, unless the
+        /// profile is offline, when it waits there until the next send/receive.
         /// </summary>
         public void Send(MailItem item)
         {
@@ -161,6 +162,7 @@ namespace MailStore
             item.Received = DateTime.Now;
             item.FolderID = Outbox;
             item.EntryID = Outbox + "/" + Write(_profilePath, Outbox, item);
+            SendReceive();
         }
 
         /// <summary>

@@ -98,7 +98,6 @@ namespace TransactionEmail.Tests
             Assert.Equal("partner@example.org", invoice.To);
             Assert.Equal("Partner Supplies Ltd", invoice.CompanyName);
             Assert.True(invoice.Send());
-            SendReceive("Demo", "demo");
             MailItem mail = Mail("Partner", "Inbox").Single();
             Assert.Equal(_config.MsgSubject, mail.Subject);
             MsgTransaction sent = new MsgTransaction(Xml(mail.Attachments.Single().Content), _config);
@@ -136,7 +135,6 @@ namespace TransactionEmail.Tests
             int number = inbox[0].AddToAccounts();
             Assert.True(number > 0);
             inbox[1].DeleteFromDatabase();
-            SendReceive("Demo", "demo");
 
             ConfigurationSettings partner = Company("partner", "Partner", "partner");
             Collect(partner);
@@ -173,14 +171,6 @@ namespace TransactionEmail.Tests
             for (int i = 1; i <= count; i++)
             {
                 mailbox.ProcessItem(i);
-            }
-        }
-
-        private static void SendReceive(string profile, string password)
-        {
-            using (OutlookInterop mail = new OutlookInterop(profile, password))
-            {
-                mail.SendReceive();
             }
         }
     }

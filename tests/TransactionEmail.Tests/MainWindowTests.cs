@@ -188,7 +188,7 @@ namespace TransactionEmail.Tests
             Assert.Equal(new[] { "Order PO-1001" }, Subjects());
             MessageRecord reply = Records(eLocation.Sent).Single();
             Assert.Equal(eMsgTypeID.InvoiceStatusResponse, reply.MessageType);
-            Assert.Equal("partner@example.org", Mail("Demo", "Outbox").Single().Recipients.Single());
+            Assert.Equal("partner@example.org", Mail("Demo", "Sent Items").Single().Recipients.Single());
         }
 
         [Fact]
@@ -241,7 +241,7 @@ namespace TransactionEmail.Tests
                 }
             });
             Assert.Equal(eLocation.Sent, new MessageRecord(invoice.MessageID, _config).Location);
-            Assert.Equal("accounts@example.org", Mail("Demo", "Outbox").Single().Recipients.Single());
+            Assert.Equal("accounts@example.org", Mail("Demo", "Sent Items").Single().Recipients.Single());
         }
 
         [Fact]
