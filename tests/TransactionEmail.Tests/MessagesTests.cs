@@ -224,6 +224,26 @@ namespace TransactionEmail.Tests
             Assert.Equal(eLocation.Sent, new MessageRecord(record.MessageID, _config).Location);
         }
 
+        [Fact]
+        public void SendFollowsTheFolderFlagOfThePartnersMappingOverTheProgramsEmail()
+        {
+            Tmail.SupplierMappingDataTable table = new Tmail.SupplierMappingDataTable();
+            Tmail.SupplierMappingRow mapping = table.NewSupplierMappingRow();
+            mapping.Name = "Acme Components";
+            mapping.AcctCode = "ACM01";
+            mapping.Transmission = " Y";
+            table.AddSupplierMappingRow(mapping);
+            new SupplierMappingTableAdapterExtender(TmailConstants.ConnectionStringNoDb + _config.DatabasePath).Update(mapping);
+            MessageRecord record = Record(Sample("order"), DateTime.Now);
+            record.Location = eLocation.Outbox;
+            record.AccountRef = "ACM01";
+            record.To = "acme@example.org";
+            _config.TransmissionOutgoing = ConfigurationSettings.TransmissionMethod.Email;
+            _config.ExportFolder = Path.Combine(_company, "Export");
+            Assert.True(record.Send());
+            Assert.True(File.Exists(Path.Combine(_config.ExportFolder, "Message" + record.MessageID + ".xml")));
+        }
+
         private MessageRecord Record(string xml, DateTime date)
         {
             MessageRecord record = new MessageRecord(_config);

@@ -374,8 +374,8 @@ namespace Sage.Business.Tmail
         }
 
         /// <summary>
-        /// Sends HermesXMLDoc as TransmissionOutgoing says: mailed to To (subject and body default to MsgSubject and
-        /// MsgBody), or written into ExportFolder. A sent record moves to Sent and logs the event.
+        /// Sends HermesXMLDoc as the partner's mapping, else TransmissionOutgoing, says (OutgoingTransmission): mailed to
+        /// To (subject and body default to MsgSubject and MsgBody), or written into ExportFolder. A sent record moves to Sent and logs the event.
         /// </summary>
         /// <returns>False, with the record unchanged, when it cannot be sent.</returns>
         public bool Send()
@@ -383,7 +383,8 @@ namespace Sage.Business.Tmail
             string name = "Message" + MessageID.ToString(CultureInfo.InvariantCulture) + ".xml";
             try
             {
-                if (_config.TransmissionOutgoing == ConfigurationSettings.TransmissionMethod.Email && To != string.Empty)
+                ConfigurationSettings.TransmissionMethod transmission = OutgoingTransmission();
+                if (transmission == ConfigurationSettings.TransmissionMethod.Email && To != string.Empty)
                 {
                     using (OutlookInterop mail = new OutlookInterop(_config.MAPIProfile, _config.MAPIPassword))
                     {
@@ -391,7 +392,7 @@ namespace Sage.Business.Tmail
                             Body != string.Empty ? Body : _config.MsgBody, name, HermesXMLDoc);
                     }
                 }
-                else if (_config.TransmissionOutgoing == ConfigurationSettings.TransmissionMethod.Folder && _config.ExportFolder != string.Empty)
+                else if (transmission == ConfigurationSettings.TransmissionMethod.Folder && _config.ExportFolder != string.Empty)
                 {
                     Directory.CreateDirectory(_config.ExportFolder);
                     File.WriteAllText(Path.Combine(_config.ExportFolder, name), HermesXMLDoc);
@@ -410,6 +411,29 @@ namespace Sage.Business.Tmail
             SaveToDatabase();
             SaveEventToDatabase(eEventLog.MessageSent, To);
             return true;
+        }
+
+        /// <summary>
+        /// How the message goes to its partner: as the Transmission flag of the mapping of its account says ("Y" at 0 =
+        /// email, at 1 = folder, as Maintain Matchings stores it), else, with neither flag or no mapping, as
+        /// TransmissionOutgoing says. An invoice or a reply to an order goes to a customer, the rest to a supplier.
+        /// </summary>
+        private ConfigurationSettings.TransmissionMethod OutgoingTransmission()
+        {
+            string flags = string.Empty;
+            if (AccountRef != string.Empty && (MessageType == eMsgTypeID.Invoice || MessageType == eMsgTypeID.OrderStatusResponse))
+            {
+                TmailData.CustomerMappingDataTable customers = new CustomerMappingTableAdapterExtender(_connectionString).GetDataByAccountCode(AccountRef);
+                if (customers.Rows.Count > 0) { flags = customers[0].Transmission; }
+            }
+            else if (AccountRef != string.Empty)
+            {
+                TmailData.SupplierMappingDataTable suppliers = new SupplierMappingTableAdapterExtender(_connectionString).GetDataByAccountCode(AccountRef);
+                if (suppliers.Rows.Count > 0) { flags = suppliers[0].Transmission; }
+            }
+            if (flags.Length > 1 && flags[0] == 'Y') { return ConfigurationSettings.TransmissionMethod.Email; }
+            if (flags.Length > 1 && flags[1] == 'Y') { return ConfigurationSettings.TransmissionMethod.Folder; }
+            return _config.TransmissionOutgoing;
         }
 
         /// <summary>

@@ -59,6 +59,12 @@ namespace Sage.Data.Tmail
             return Fill(SelectSql + " WHERE t.Name = @p0 ORDER BY t.MapId", name);
         }
 
+        /// <summary>The mappings matched to an account of the accounts program.</summary>
+        public Tmail.CustomerMappingDataTable GetDataByAccountCode(string acctCode)
+        {
+            return Fill(SelectSql + " WHERE t.AcctCode = @p0 ORDER BY t.MapId", acctCode);
+        }
+
         /// <summary>Every customer mapping.</summary>
         public Tmail.CustomerMappingDataTable GetCustomerMappings()
         {
@@ -79,6 +85,12 @@ namespace Sage.Data.Tmail
         public Tmail.SupplierMappingDataTable GetDataByAccountName(string name)
         {
             return Fill(SelectSql + " WHERE t.Name = @p0 ORDER BY t.MapId", name);
+        }
+
+        /// <summary>The mappings matched to an account of the accounts program.</summary>
+        public Tmail.SupplierMappingDataTable GetDataByAccountCode(string acctCode)
+        {
+            return Fill(SelectSql + " WHERE t.AcctCode = @p0 ORDER BY t.MapId", acctCode);
         }
 
         /// <summary>Every supplier mapping.</summary>
