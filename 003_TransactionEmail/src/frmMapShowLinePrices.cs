@@ -113,12 +113,12 @@ namespace Transaction_Email
 			}
 			this.txtSageUnitPrice.Text = string.Format("{0:c}", _sagePrice);
 			this.txtSageSalePrice.Text = string.Format("{0:c}", _sageSalePrice);
-			// Message price minus accounts price. A difference further from zero than PriceTolerance
-			// percent of the accounts price is shown red: with 5%, 10.60 against 10.00 is red,
-			// while 10.40 and 9.60 stay black.
+			// Message price minus accounts price, e.g. 12.50 - 10.00 = 2.50 is shown red, while
+			// 9.00 - 10.00 = -1.00 is shown black.
 			_diff = ((Sage.Business.SDO.MsgTransactionLine)_currencyManger.Current).UnitPrice - _sagePrice;
 			txtDifference.Text = string.Format("{0:c}", _diff);
-			if (Math.Abs(_diff) <= Math.Abs(_sagePrice) * _config.PriceTolerance / 100.0)
+			// A zero difference also stays black.
+			if (_diff <= 0.0) //if the different is negative, SAGE price is higher!
 				txtDifference.ForeColor = Color.Black;
 			else
 				txtDifference.ForeColor = Color.Red;

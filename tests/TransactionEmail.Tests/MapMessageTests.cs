@@ -109,18 +109,19 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
-        public void APriceOutsideTheToleranceIsShownRed()
+        public void TheDifferenceIsShownRedOnlyWhenTheMessagePriceIsHigher()
         {
-            // No customer is matched yet, so WIDGET's standard price 6.00 is used: 5.40 is 10% below it.
-            frmMapMessage form = Open(Store("order", eMsgTypeID.Order));
+            // No customer is matched yet, so the standard prices are used: WIDGET 6.00 and BOLT10 0.50.
+            MessageRecord record = Store("order", eMsgTypeID.Order);
+            record.HermesXMLDoc = record.HermesXMLDoc.Replace("<UnitPrice>0.3<", "<UnitPrice>0.75<");
+            frmMapMessage form = Open(record);
             DataGridView lines = Find<DataGridView>(form, "dgvLines");
-            foreach (float tolerance in new[] { 5f, 10f })
+            foreach (int row in new[] { 0, 1 })
             {
-                _config.PriceTolerance = tolerance;
-                Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colUnitPrice"].Index, 0)), dialog =>
+                Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colUnitPrice"].Index, row)), dialog =>
                 {
-                    Assert.Equal(string.Format("{0:c}", -0.6), Find<TextBox>(dialog, "txtDifference").Text);
-                    Assert.Equal(tolerance == 5f ? Color.Red : Color.Black, Find<TextBox>(dialog, "txtDifference").ForeColor);
+                    Assert.Equal(string.Format("{0:c}", row == 0 ? -0.6 : 0.25), Find<TextBox>(dialog, "txtDifference").Text);
+                    Assert.Equal(row == 0 ? Color.Black : Color.Red, Find<TextBox>(dialog, "txtDifference").ForeColor);
                     dialog.Close();
                 });
             }
