@@ -396,7 +396,7 @@ namespace Transaction_Email
                 // Each position where the line's BASDA code occurs in BASDATaxRates is used as a
                 // Sage tax code number, capped at 99. If it occurs at positions 1 and 9, the list
                 // holds codes 1 and 9 only.
-                while (i > 0 && i <= 99)
+                while (i >= 0 && i <= 99)
                 {
                     _taxCodes.Add(new TaxRate(i, setup.TaxCodeStr(i)));
                     i = clsMap.BASDATaxRates.IndexOf(((MsgTransactionLine)currencyManger.Current).LineTax.BASDACode, i + 1);

@@ -20,7 +20,7 @@ namespace TransactionEmail.Tests
     {
         public MapMessageTests()
         {
-            _config.VATMapping = "ZSEZOLZZOO";
+            _config.VATMapping = "ZSEZOLZZOZ";
             _config.PriceTolerance = 5;
         }
 
@@ -61,13 +61,17 @@ namespace TransactionEmail.Tests
         [Fact]
         public void AnInvoiceLineTakesANominalAndTaxCodeThatCancelPutsBack()
         {
-            frmMapMessage form = Open(Store("invoice", eMsgTypeID.Invoice));
+            // The paper line's tax category Z has two tax codes, T0 and T9: it was matched to T0 before.
+            MessageRecord record = Store("invoice", eMsgTypeID.Invoice);
+            record.HermesXMLDoc = record.HermesXMLDoc.Replace("<SageTaxRateCode>-1<", "<SageTaxRateCode>0<");
+            frmMapMessage form = Open(record);
             DataGridView lines = Find<DataGridView>(form, "dgvLines");
             MsgTransactionLine paper = ((System.Collections.Generic.List<MsgTransactionLine>)lines.DataSource)[1];
             Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colOptions"].Index, 1)), dialog =>
             {
                 Drive(() => Click(dialog, "btnLookupNominal"), pick => Pick(pick, "7500"));
                 Assert.Equal("Office costs", Find<TextBox>(dialog, "txtNominalName").Text);
+                Assert.Equal(2, Find<ComboBox>(dialog, "cboTaxCodes").Items.Count);
                 Find<ComboBox>(dialog, "cboTaxCodes").SelectedValue = 9;
                 Handler(dialog, "cboTaxCodes_SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("7500", paper.SageNLCode);
