@@ -114,6 +114,7 @@ namespace Transaction_Email
                 // The position is set before PositionChanged is subscribed, so no handler runs for
                 // the start line.
                 currencyManger.Position = _startIndex;
+                BindProductProperties();
 
                 dgvNotes.AutoGenerateColumns = true;
                 if (currencyManger != null)
@@ -322,6 +323,21 @@ namespace Transaction_Email
             lblRecordNum.Text = string.Format("Line {0} of {1}", this.BindingContext[_transactionDetails.Lines.Items].Position + 1, _transactionDetails.Lines.Items.Count);
             StoreCurrentData();
             dgvNotes.DataSource = ((MsgTransactionLine)currencyManger.Current).ExtendedDescriptions;
+            BindProductProperties();
+        }
+
+        /// <summary>
+        /// Binds the product property boxes to the current line's properties: under Mono, boxes bound two levels down
+        /// (Product.Properties.*) keep the values of the line that was current when they were bound.
+        /// </summary>
+        private void BindProductProperties()
+        {
+            foreach (TextBox box in new[] { txtProductSize, txtProductLength, txtProductWidth, txtProductVolume, txtProductColour, txtProductHeight, txtProductDepth, txtProductWeight })
+            {
+                string member = box.DataBindings["Text"].BindingMemberInfo.BindingField;
+                box.DataBindings.Clear();
+                box.DataBindings.Add("Text", ((MsgTransactionLine)currencyManger.Current).Product.Properties, member);
+            }
         }
 
         private void SetButtonAccess()

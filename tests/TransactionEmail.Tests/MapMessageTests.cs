@@ -36,7 +36,7 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
-        public void ALineIsMatchedToAProductMovingBetweenLinesWithTheirNotes()
+        public void ALineIsMatchedToAProductMovingBetweenLinesWithTheirNotesAndProperties()
         {
             frmMapMessage form = Open(Store("order", eMsgTypeID.Order));
             DataGridView lines = Find<DataGridView>(form, "dgvLines");
@@ -45,9 +45,13 @@ namespace TransactionEmail.Tests
             {
                 Assert.Equal("Line 3 of 3", Find<Label>(dialog, "lblRecordNum").Text);
                 Assert.False(Find<Button>(dialog, "btnNextLine").Enabled);
+                Assert.Equal("", Find<TextBox>(dialog, "txtProductColour").Text);
                 Click(dialog, "btnPrevious");
                 Assert.Equal("Line 2 of 3", Find<Label>(dialog, "lblRecordNum").Text);
                 Assert.Equal("Deliver with the widgets.", Find<DataGridView>(dialog, "dgvNotes").Rows[0].Cells[0].Value);
+                Click(dialog, "btnPrevious");
+                Assert.Equal("Silver", Find<TextBox>(dialog, "txtProductColour").Text);
+                Click(dialog, "btnNextLine");
                 Click(dialog, "btnNextLine");
                 Drive(() => Click(dialog, "btnLookupProduct"), pick => Pick(pick, "FIT"));
                 Assert.Equal("FIT", Find<TextBox>(dialog, "txtProductCode").Text);
