@@ -46,7 +46,8 @@ namespace Transaction_Email {
 
             // Before the form is shown, Visible reads false for every child control, so the
             // !this.Visible test lets the constructor collapse the pane for non-invoices. When the
-            // form is hidden and ShowPane is true, the final branch keeps the preferred height.
+            // form is hidden and ShowPane is true, the designer's height is kept: Mono reports a
+            // PreferredSize that leaves too little room for the pane and the lines.
             if (!ShowPane && (pnlMatchingOption.Visible || !this.Visible)) {
                 this.Height = this.PreferredSize.Height - pnlMatchingOption.Height;
                 pnlMatchLines.Top = pnlMatchingOption.Top;
@@ -54,9 +55,6 @@ namespace Transaction_Email {
             else if (ShowPane && !pnlMatchingOption.Visible && this.Visible) {
                 this.Height = this.PreferredSize.Height + pnlMatchingOption.Height;
                 pnlMatchLines.Top = pnlMatchingOption.Bottom + 2;
-            }
-            else {
-                this.Height = this.PreferredSize.Height;
             }
 
             this.Width = this.PreferredSize.Width;
@@ -77,7 +75,8 @@ namespace Transaction_Email {
 
         private void frmMapMessage_Load(object sender, EventArgs e) {
             // This runs after the constructor sized the form, so a saved size from the
-            // configuration replaces the height set by ShowMatchinOptionsPane.
+            // configuration replaces the height set by ShowMatchinOptionsPane (on an invoice, only a
+            // taller one).
             RestoreWindowSettings();
 
             BindData();
@@ -441,6 +440,12 @@ namespace Transaction_Email {
                 // 800 on 1920 gives Width 420.
                 if (_config.MappingWinPosLeft + _config.MappingWinPosWidth > screenSize.Width) {
                     _config.MappingWinPosWidth = screenSize.Width - _config.MappingWinPosLeft;
+                }
+
+                // An invoice keeps at least the height that shows its matching options and lines: the
+                // size saved by an order's form, which has no options pane, is smaller.
+                if (_transactionDetails.TransactionType == eMsgTypeID.eInvoice) {
+                    _config.MappingWinPosHeight = Math.Max(_config.MappingWinPosHeight, this.Height);
                 }
 
                 if (_config.MappingWinPosTop + _config.MappingWinPosHeight > screenSize.Height) {

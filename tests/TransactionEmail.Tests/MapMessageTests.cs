@@ -137,6 +137,18 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
+        public void AnInvoiceOpenedAfterAnOrderShowsItsLines()
+        {
+            // The order's form has no matching-options pane: it saves a smaller size than an invoice needs.
+            Open(Store("order", eMsgTypeID.Order)).Close();
+            frmMapMessage form = Open(Store("invoice", eMsgTypeID.Invoice));
+            DataGridView lines = Find<DataGridView>(form, "dgvLines");
+            Assert.Equal(2, lines.DisplayedRowCount(false));
+            Assert.True(lines.Bottom <= lines.Parent.Height, "The lines panel cuts off the grid.");
+            form.Close();
+        }
+
+        [Fact]
         public void ViewDetailsAndViewAccountOpen()
         {
             frmMapMessage form = Open(Store("order", eMsgTypeID.Order, "PART01"));
