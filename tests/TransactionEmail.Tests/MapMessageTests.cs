@@ -20,7 +20,7 @@ namespace TransactionEmail.Tests
     {
         public MapMessageTests()
         {
-            _config.VATMapping = "ZSEZOLZZOO";
+            _config.VATMapping = "ZSEZOLZZOZ";
             _config.PriceTolerance = 5;
         }
 
@@ -36,7 +36,7 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
-        public void ALineIsMatchedToAProductMovingBetweenLinesWithTheirNotes()
+        public void ALineIsMatchedToAProductMovingBetweenLinesWithTheirNotesAndProperties()
         {
             frmMapMessage form = Open(Store("order", eMsgTypeID.Order));
             DataGridView lines = Find<DataGridView>(form, "dgvLines");
@@ -45,9 +45,13 @@ namespace TransactionEmail.Tests
             {
                 Assert.Equal("Line 3 of 3", Find<Label>(dialog, "lblRecordNum").Text);
                 Assert.False(Find<Button>(dialog, "btnNextLine").Enabled);
+                Assert.Equal("", Find<TextBox>(dialog, "txtProductColour").Text);
                 Click(dialog, "btnPrevious");
                 Assert.Equal("Line 2 of 3", Find<Label>(dialog, "lblRecordNum").Text);
                 Assert.Equal("Deliver with the widgets.", Find<DataGridView>(dialog, "dgvNotes").Rows[0].Cells[0].Value);
+                Click(dialog, "btnPrevious");
+                Assert.Equal("Silver", Find<TextBox>(dialog, "txtProductColour").Text);
+                Click(dialog, "btnNextLine");
                 Click(dialog, "btnNextLine");
                 Drive(() => Click(dialog, "btnLookupProduct"), pick => Pick(pick, "FIT"));
                 Assert.Equal("FIT", Find<TextBox>(dialog, "txtProductCode").Text);
@@ -61,13 +65,17 @@ namespace TransactionEmail.Tests
         [Fact]
         public void AnInvoiceLineTakesANominalAndTaxCodeThatCancelPutsBack()
         {
-            frmMapMessage form = Open(Store("invoice", eMsgTypeID.Invoice));
+            // The paper line's tax category Z has two tax codes, T0 and T9: it was matched to T0 before.
+            MessageRecord record = Store("invoice", eMsgTypeID.Invoice);
+            record.HermesXMLDoc = record.HermesXMLDoc.Replace("<SageTaxRateCode>-1<", "<SageTaxRateCode>0<");
+            frmMapMessage form = Open(record);
             DataGridView lines = Find<DataGridView>(form, "dgvLines");
             MsgTransactionLine paper = ((System.Collections.Generic.List<MsgTransactionLine>)lines.DataSource)[1];
             Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colOptions"].Index, 1)), dialog =>
             {
                 Drive(() => Click(dialog, "btnLookupNominal"), pick => Pick(pick, "7500"));
                 Assert.Equal("Office costs", Find<TextBox>(dialog, "txtNominalName").Text);
+                Assert.Equal(2, Find<ComboBox>(dialog, "cboTaxCodes").Items.Count);
                 Find<ComboBox>(dialog, "cboTaxCodes").SelectedValue = 9;
                 Handler(dialog, "cboTaxCodes_SelectedIndexChanged", EventArgs.Empty);
                 Assert.Equal("7500", paper.SageNLCode);
@@ -109,21 +117,34 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
-        public void APriceOutsideTheToleranceIsShownRed()
+        public void TheDifferenceIsShownRedOnlyWhenTheMessagePriceIsHigher()
         {
-            // No customer is matched yet, so WIDGET's standard price 6.00 is used: 5.40 is 10% below it.
-            frmMapMessage form = Open(Store("order", eMsgTypeID.Order));
+            // No customer is matched yet, so the standard prices are used: WIDGET 6.00 and BOLT10 0.50.
+            MessageRecord record = Store("order", eMsgTypeID.Order);
+            record.HermesXMLDoc = record.HermesXMLDoc.Replace("<UnitPrice>0.3<", "<UnitPrice>0.75<");
+            frmMapMessage form = Open(record);
             DataGridView lines = Find<DataGridView>(form, "dgvLines");
-            foreach (float tolerance in new[] { 5f, 10f })
+            foreach (int row in new[] { 0, 1 })
             {
-                _config.PriceTolerance = tolerance;
-                Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colUnitPrice"].Index, 0)), dialog =>
+                Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colUnitPrice"].Index, row)), dialog =>
                 {
-                    Assert.Equal(string.Format("{0:c}", -0.6), Find<TextBox>(dialog, "txtDifference").Text);
-                    Assert.Equal(tolerance == 5f ? Color.Red : Color.Black, Find<TextBox>(dialog, "txtDifference").ForeColor);
+                    Assert.Equal(string.Format("{0:c}", row == 0 ? -0.6 : 0.25), Find<TextBox>(dialog, "txtDifference").Text);
+                    Assert.Equal(row == 0 ? Color.Black : Color.Red, Find<TextBox>(dialog, "txtDifference").ForeColor);
                     dialog.Close();
                 });
             }
+            form.Close();
+        }
+
+        [Fact]
+        public void AnInvoiceOpenedAfterAnOrderShowsItsLines()
+        {
+            // The order's form has no matching-options pane: it saves a smaller size than an invoice needs.
+            Open(Store("order", eMsgTypeID.Order)).Close();
+            frmMapMessage form = Open(Store("invoice", eMsgTypeID.Invoice));
+            DataGridView lines = Find<DataGridView>(form, "dgvLines");
+            Assert.Equal(2, lines.DisplayedRowCount(false));
+            Assert.True(lines.Bottom <= lines.Parent.Height, "The lines panel cuts off the grid.");
             form.Close();
         }
 
