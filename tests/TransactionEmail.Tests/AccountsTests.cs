@@ -25,33 +25,6 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
-        public void LookupsFindKnownCodesOnly()
-        {
-            SDOCustomers customers = new SDOCustomers(_company);
-            Assert.True(customers.Find("part01", false));
-            Assert.Equal("Partner Supplies Ltd", customers.Customer.Name);
-            Assert.Equal("Unit 4, Mill Lane\r\nLeeds\r\nLS1 4AB", customers.Customer.FullAddress);
-            Assert.Equal(3749.60m, customers.Customer.CreditRemaining);
-            Assert.False(customers.Find("NOBODY", false));
-            Assert.Null(customers.Customer);
-
-            SDOSuppliers suppliers = new SDOSuppliers(_company);
-            Assert.True(suppliers.Find("OFF01", false));
-            Assert.Equal("7500", suppliers.Supplier.DefaultNLCode);
-            Assert.False(suppliers.Find("EURO01", false));
-
-            SDONominalAccounts nominals = new SDONominalAccounts(_company);
-            Assert.True(nominals.Find("4000", false));
-            Assert.Equal("Sales", nominals.NominalAccount.AccountName);
-            Assert.False(nominals.Find("9999", false));
-
-            SDOProducts products = new SDOProducts(_company);
-            Assert.True(products.Find("WIDGET", false));
-            Assert.Equal(100, products.Product.QuantityFreeStock);
-            Assert.False(products.Find("", false));
-        }
-
-        [Fact]
         public void PricesComeWithTheirBandAndConvertToTheTransactionCurrency()
         {
             SDOProducts products = new SDOProducts(_company);

@@ -41,6 +41,16 @@ namespace TransactionEmail.Tests
             Directory.Delete(_temp, true);
         }
 
+        [Fact]
+        public void IsFolderTypeTellsAMailFolderFromAnother()
+        {
+            using (OutlookInterop outlook = new OutlookInterop("Demo", "demo"))
+            {
+                Assert.True(outlook.IsFolderType("Inbox/Processed", OutlookInterop.OlItemType.olMailItem));
+                Assert.False(outlook.IsFolderType("Contacts", OutlookInterop.OlItemType.olMailItem));
+            }
+        }
+
         [Theory]
         [InlineData(ConfigurationSettings.OnRetrievalAction.MoveToFolder, 1, "Inbox/Processed")]
         [InlineData(ConfigurationSettings.OnRetrievalAction.DeleteFromInbox, 1, "Deleted Items")]

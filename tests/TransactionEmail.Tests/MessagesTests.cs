@@ -177,7 +177,7 @@ namespace TransactionEmail.Tests
             Assert.Equal(eStatus.Complete, stored.Status);
             Assert.Equal(eLocation.Ignored, stored.Location);
             Assert.Equal(number, stored.L50Refernce);
-            SDODocument salesOrder = SDOConnectionFactory.GetInstance(_company).GetDocument(SDODocumentType.SalesOrder, number);
+            AccountsData.Document salesOrder = AccountsData.Company.Load(_company).FindDocument(AccountsData.DocumentType.SalesOrder, number);
             Assert.Equal("PART01", salesOrder.AccountRef);
             Assert.Equal("PO-1001", salesOrder.Reference);
             Assert.Equal(new[] { "WIDGET", "BOLT10", "S1" }, salesOrder.Lines.Select(l => l.ProductCode));
@@ -188,10 +188,10 @@ namespace TransactionEmail.Tests
             record = Record(invoice.ToXMLString(_config), DateTime.Now);
             record.MessageType = eMsgTypeID.Invoice;
             number = record.AddToAccounts();
-            SDODocumentLine widgets = SDOConnectionFactory.GetInstance(_company).GetDocument(SDODocumentType.PurchaseInvoice, number).Lines[0];
+            AccountsData.DocumentLine widgets = AccountsData.Company.Load(_company).FindDocument(AccountsData.DocumentType.PurchaseInvoice, number).Lines[0];
             Assert.Equal("5000", widgets.NominalCode);
             Assert.Equal(50, widgets.Quantity);
-            Assert.Equal(3.75, widgets.UnitPrice);
+            Assert.Equal(3.75m, widgets.UnitPrice);
         }
 
         [Fact]
@@ -215,7 +215,7 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
-        public void SendWritesIntoTheExportFolderAndNeedsAnAddressToMail()
+        public void SendWritesIntoTheExportFolderAsTheSettingOrThePartnersMappingSaysAndNeedsAnAddressToMail()
         {
             MessageRecord record = Record(Sample("order"), DateTime.Now);
             record.Location = eLocation.Outbox;
@@ -228,11 +228,8 @@ namespace TransactionEmail.Tests
             Assert.True(record.Send());
             Assert.Equal(Sample("order"), File.ReadAllText(Path.Combine(_config.ExportFolder, "Message" + record.MessageID + ".xml")));
             Assert.Equal(eLocation.Sent, new MessageRecord(record.MessageID, _config).Location);
-        }
 
-        [Fact]
-        public void SendFollowsTheFolderFlagOfThePartnersMappingOverTheProgramsEmail()
-        {
+            // The partner's mapping flagged Folder wins over the program's Email.
             Tmail.SupplierMappingDataTable table = new Tmail.SupplierMappingDataTable();
             Tmail.SupplierMappingRow mapping = table.NewSupplierMappingRow();
             mapping.Name = "Acme Components";
@@ -240,12 +237,11 @@ namespace TransactionEmail.Tests
             mapping.Transmission = " Y";
             table.AddSupplierMappingRow(mapping);
             new SupplierMappingTableAdapterExtender(TmailConstants.ConnectionStringNoDb + _config.DatabasePath).Update(mapping);
-            MessageRecord record = Record(Sample("order"), DateTime.Now);
+            record = Record(Sample("order"), DateTime.Now);
             record.Location = eLocation.Outbox;
             record.AccountRef = "ACM01";
             record.To = "acme@example.org";
             _config.TransmissionOutgoing = ConfigurationSettings.TransmissionMethod.Email;
-            _config.ExportFolder = Path.Combine(_company, "Export");
             Assert.True(record.Send());
             Assert.True(File.Exists(Path.Combine(_config.ExportFolder, "Message" + record.MessageID + ".xml")));
         }

@@ -58,37 +58,6 @@ namespace Sage.Business.SDO
         }
 
         /// <summary>
-        /// The document of that type and number, or null when there is none.
-        /// </summary>
-        public SDODocument GetDocument(SDODocumentType type, int number)
-        {
-            Document found = Company.FindDocument((DocumentType)type, number);
-            if (found == null)
-            {
-                return null;
-            }
-
-            return new SDODocument
-            {
-                Type = type,
-                Number = found.Number,
-                AccountRef = found.AccountRef,
-                Date = found.Date,
-                Reference = found.Reference,
-                CurrencyCode = found.CurrencyCode,
-                Lines = found.Lines.Select(l => new SDODocumentLine
-                {
-                    ProductCode = l.ProductCode,
-                    NominalCode = l.NominalCode,
-                    Description = l.Description,
-                    TaxCode = l.TaxCode,
-                    Quantity = (double)l.Quantity,
-                    UnitPrice = (double)l.UnitPrice
-                }).ToList()
-            };
-        }
-
-        /// <summary>
         /// A base-currency price, converted to the currency when asked and the currency is not the base; no price
         /// (0) in a currency the accounts do not have.
         /// </summary>
