@@ -272,8 +272,12 @@ namespace Sage.PI.Client.Tests
         [Fact]
         public async Task GetServerTimeNowGivesTheServiceClock()
         {
-            var now = await Api((await NewAccount()).accountId).GetServerTimeNow();
+            var accountId = (await NewAccount()).accountId;
+            var now = await Api(accountId).GetServerTimeNow();
             Assert.InRange(now.now, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
+            // A base endpoint whose query holds a bare flag keeps it on each request, which is signed with it.
+            var flagged = new APIWrapper(accountId, null, _service.BaseAddress + "?flag", "Tests", "1.0", "machine", "user", _keys, _keys);
+            Assert.InRange((await flagged.GetServerTimeNow()).now, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
         }
 
         [Fact]

@@ -50,7 +50,8 @@ namespace Sage.PI.Client.Helpers
 
                 for (int i = 0; i < queryParams.Count; i++)
                 {
-                    var key = System.Uri.EscapeDataString(queryParams.GetKey(i));
+                    // An item without '=', such as a bare flag, has no key: it is signed under an empty one.
+                    var key = System.Uri.EscapeDataString(queryParams.GetKey(i) ?? string.Empty);
                     var value = System.Uri.EscapeDataString(queryParams.Get(i));
                     requestParams.Add(new KeyValuePair<string, string>(key, value));
                 }
