@@ -235,9 +235,10 @@ namespace Transaction_Email
             // Pages are hidden and page 1 is shown before the data is bound.
             LoadWizardPages();
 
-            BindData();
-            // store the current setting to recover from cancel command
+            // store the current setting to recover from cancel command, before BindData writes an action
+            // this wizard does not offer back as Delete
             StoreCurrentSettings();
+            BindData();
         }
 
 

@@ -141,6 +141,16 @@ namespace TransactionEmail.Tests
             {
                 Directory.CreateDirectory(Path.Combine(_temp, folder));
             }
+            // Keep, chosen in the mail setup, is no choice here: Cancel puts it back after a switch to Move.
+            _config.ActionOnRetrieval = ConfigurationSettings.OnRetrievalAction.KeepOriginal;
+            using (frmFolderSetup wizard = Show(new frmFolderSetup(_config)))
+            {
+                Click(wizard, "btnNext");
+                Click(wizard, "btnNext");
+                Find<RadioButton>(wizard, "rbMessageMove").Checked = true;
+                Click(wizard, "btnCancel");
+            }
+            Assert.Equal(ConfigurationSettings.OnRetrievalAction.KeepOriginal, Stored.ActionOnRetrieval);
             using (frmFolderSetup wizard = Show(new frmFolderSetup(_config)))
             {
                 Click(wizard, "btnNext");
