@@ -633,10 +633,12 @@ namespace Transaction_Email
             }
 
             //Save the start up position of the form / splitter.
-            _config.WinPosLeft = (long)this.Left;
-            _config.WinPosTop = (long)this.Top;
-            _config.WinPosWidth = this.Width;
-            _config.WinPosHeight = this.Height;
+            // A minimised window's bounds are those of its icon, so the bounds it is restored to are kept instead.
+            Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
+            _config.WinPosLeft = (long)bounds.Left;
+            _config.WinPosTop = (long)bounds.Top;
+            _config.WinPosWidth = bounds.Width;
+            _config.WinPosHeight = bounds.Height;
             _config.WinPosHorizontalSplit = this.splitDetails.SplitterDistance;
             _config.WinPosVerticalSplit = this.splitMain.SplitterDistance;
 
@@ -1070,6 +1072,12 @@ namespace Transaction_Email
             {
                 Errors.WriteLog("Error in frmMain.backgroundWorker1_DoWork: " + ex.Message, Errors.eTraceLevel.IError);
             }
+            finally
+            {
+                // The worker marks itself idle as it ends: a close request spins the UI thread until it is, so
+                // RunWorkerCompleted, which runs on that thread, cannot be first to do it.
+                BackgroundThreadActive(false);
+            }
         }
 
         private void ImportInboundMessages()
@@ -1083,30 +1091,36 @@ namespace Transaction_Email
                 // GetIncoming or GetOutgoing warns the user and clears it instead of collecting.
                 _config.GettingMessages = true;
                 // The worker opens its own mail connection rather than using the form's _outlook,
-                // and disposes of it when the loop ends.
+                // and disposes of it when the loop ends, however it ends.
                 var emailMessages = new OutlookInterop(_config.MAPIProfile, _config.MAPIPassword);
-                emailMessages.FolderID = _config.MailFolderID;
-                MsgCount = emailMessages.ItemCount;
-
-                Mailbox mailbox = new Mailbox(_config);
-                // Mailbox items are numbered from 1, so the last item gives 100%. For example,
-                // item 3 of 8 gives (3 / 8) * 100 = 37. With zero items the loop body never runs,
-                // so there is no division by zero.
-                for (int ItemNum = 1; ItemNum <= MsgCount; ItemNum++)
+                try
                 {
-                    // stop immediately if the form has been closed.
-                    if (IsCloseRequested())
+                    emailMessages.FolderID = _config.MailFolderID;
+                    MsgCount = emailMessages.ItemCount;
+
+                    Mailbox mailbox = new Mailbox(_config);
+                    // Mailbox items are numbered from 1, so the last item gives 100%. For example,
+                    // item 3 of 8 gives (3 / 8) * 100 = 37. With zero items the loop body never runs,
+                    // so there is no division by zero.
+                    for (int ItemNum = 1; ItemNum <= MsgCount; ItemNum++)
                     {
-                        break;
-                    }
-                    else
-                    {
-                        ProgressPercentage = (int)(((float)ItemNum / (float)MsgCount) * 100);
-                        bgwImportMessages.ReportProgress(ProgressPercentage, "Outlook Message " + ItemNum + " of " + MsgCount);
-                        mailbox.ProcessItem(ItemNum);
+                        // stop immediately if the form has been closed.
+                        if (IsCloseRequested())
+                        {
+                            break;
+                        }
+                        else
+                        {
+                            ProgressPercentage = (int)(((float)ItemNum / (float)MsgCount) * 100);
+                            bgwImportMessages.ReportProgress(ProgressPercentage, "Outlook Message " + ItemNum + " of " + MsgCount);
+                            mailbox.ProcessItem(ItemNum);
+                        }
                     }
                 }
-                emailMessages.Dispose();
+                finally
+                {
+                    emailMessages.Dispose();
+                }
             }
 
             if ((_config.TransmissionIncomingFolderBasic) && (_config.ImportFolder != string.Empty))
@@ -1150,7 +1164,7 @@ namespace Transaction_Email
                 int MessageCount = 1;
                 for (var FileNum = MsgCount - 1; FileNum >= 0; FileNum--)
                 {
-                    progressPercentage = (int)(((float)(FileNum + 1) / (float)MsgCount) * 100);
+                    progressPercentage = (int)(((float)MessageCount / (float)MsgCount) * 100);
                     bgwImportMessages.ReportProgress(progressPercentage, "Outgoing Message " + (MessageCount) + " of " + MsgCount);
 
                     SourceFolder.ProcessOutboundFile(SourceFolder.ImportFiles[FileNum], _config);
@@ -1200,8 +1214,8 @@ namespace Transaction_Email
                     // The mail client is told to send and receive only when outgoing transmission
                     // is by email. It uses a fresh connection that is disposed straight after.
                     OutlookInterop outlook = new OutlookInterop(_config.MAPIProfile, _config.MAPIPassword);
-                    outlook.SendReceive();
-                    outlook.Dispose();
+                    try { outlook.SendReceive(); }
+                    finally { outlook.Dispose(); }
                 }
             }
             catch (Exception ex)

@@ -356,6 +356,16 @@ namespace TransactionEmail.Tests
         }
 
         [Fact]
+        public void AWorkerAtTheEndOfItsQueueIsIdleBeforeItsCompletionRuns()
+        {
+            Open();
+            // A close request spins the UI thread until the worker is idle, so the completion handler, which runs on
+            // that thread, cannot be what marks it idle.
+            Handler(_main, "backgroundWorker1_DoWork", new DoWorkEventArgs(null));
+            Assert.False((bool)typeof(frmMain).GetMethod("IsBackgroundThreadActive", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+        }
+
+        [Fact]
         public void QuitKeepsTheWindowPositionForTheNextRun()
         {
             Open();
