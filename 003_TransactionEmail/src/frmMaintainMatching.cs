@@ -86,23 +86,24 @@ namespace Transaction_Email
 
             if (pickList.ShowDialog() == DialogResult.OK)
             {
+                // The previous partner's details go first, so a partner without a stored match
+                // starts with empty fields.
+                this.ClearForm();
                 // txtAccRef is hidden and read-only, so this lookup is the only way it gets a
                 // value. ValidateData needs it.
                 txtAccRef.Text = pickList.SelectedCode;
                 txtAccountName.Text = pickList.SelectedName;
                 SetTransmission(pickList.SelectedTransmission);
                 // The saved account and nominal code are loaded only when the pick list returns
-                // them. Otherwise the previous values stay in the fields.
+                // them. Otherwise the fields stay empty, and an empty nominal code means
+                // individual matching.
                 if (pickList.SelectedSageCode != String.Empty)
                 {
                     txtSageAccRef.Text = pickList.SelectedSageCode;
                     GetSageAccountDetails();
                 }
-                if (pickList.SelectedNominalCode != String.Empty)
-                {
-                    txtNominalCode.Text = pickList.SelectedNominalCode;
-                    GetNominalDetails();
-                }
+                txtNominalCode.Text = pickList.SelectedNominalCode;
+                GetNominalDetails();
                 // Both panels start disabled in the designer and open only after a partner is
                 // picked. For customers the nominal panel stays hidden.
                 pnlNominalMatch.Enabled = true;
@@ -196,18 +197,22 @@ namespace Transaction_Email
         }
 
         /// <summary>
-        /// The form is cleared after SaveData whether the save succeeded or not.
+        /// Nothing is saved until a partner and an account are picked. The form is cleared only
+        /// once the save has succeeded.
         /// </summary>
         private void btnSave_Click(object sender, System.EventArgs e)
         {
-            this.SaveData();
-            this.ClearForm();
+            if (!this.ValidateData()) return;
+            if (this.SaveData()) this.ClearForm();
         }
 
-        private void SaveData()
+        private bool SaveData()
         {
-            if (_mapType == Enums.eMapType.Customer) this.SaveCustomerData();
-            else this.SaveSuplierData();
+            bool saved;
+            if (_mapType == Enums.eMapType.Customer) saved = this.SaveCustomerData();
+            else saved = this.SaveSuplierData();
+            if (!saved) MessageBox.Show("Unable to save the matching. See the application log for further details.");
+            return saved;
         }
 
         private bool SaveCustomerData()

@@ -232,6 +232,7 @@ namespace Transaction_Email
             _selectedName = string.Empty;
             _selectedSageCode = string.Empty;
             _selectedTransmission = string.Empty;
+            _selectedNominal = string.Empty;
         }
 
         /// <summary>

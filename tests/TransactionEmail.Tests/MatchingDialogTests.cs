@@ -57,6 +57,11 @@ namespace TransactionEmail.Tests
             Assert.Equal("7500", Find<TextBox>(form, "txtNominalCode").Text);
             Assert.Equal("Office costs", Find<TextBox>(form, "txtNominalDescription").Text);
             Assert.True(Find<RadioButton>(form, "rbMatchAll").Checked);
+            // The next partner has no nominal code stored: Office World's is not kept for it.
+            PickPartner(form, "Partner");
+            Assert.Equal("PART01", Find<TextBox>(form, "txtSageAccRef").Text);
+            Assert.Equal("", Find<TextBox>(form, "txtNominalCode").Text);
+            Assert.True(Find<RadioButton>(form, "rbMatchIndividual").Checked);
             form.Close();
         }
 
@@ -91,6 +96,9 @@ namespace TransactionEmail.Tests
         public void NominalCodeIsChosenForASupplierAndSaved()
         {
             frmMaintainMatching form = Open(eMapType.Supplier);
+            // Save before a partner is picked writes no mapping.
+            Click(form, "btnSave");
+            Assert.Equal(2, new SupplierMappingTableAdapterExtender(_connection).GetSupplierMappings().Rows.Count);
             PickPartner(form, "Partner");
             Find<RadioButton>(form, "rbMatchAll").Checked = true;
             Drive(() => Click(form, "btnLookupNominal"), dialog =>
@@ -105,6 +113,18 @@ namespace TransactionEmail.Tests
             Tmail.SupplierMappingRow row = new SupplierMappingTableAdapterExtender(_connection).GetDataByAccountName("Partner Supplies")[0];
             Assert.Equal("PART01", row.AcctCode);
             Assert.Equal("5000", row.SageNLCode);
+
+            // A save the database refuses is reported, and the form keeps what was entered.
+            using (Mono.Data.Sqlite.SqliteConnection db = Sage.Data.Tmail.TmailTableAdapters.TmailDatabase.Open(_connection))
+            using (Mono.Data.Sqlite.SqliteCommand refuse = new Mono.Data.Sqlite.SqliteCommand("CREATE TRIGGER Refuse BEFORE UPDATE ON SupplierMapping BEGIN SELECT RAISE(ABORT, 'refused'); END", db))
+            {
+                refuse.ExecuteNonQuery();
+            }
+            PickPartner(form, "Partner");
+            bool reported = false;
+            Drive(() => Click(form, "btnSave"), box => { reported = true; box.Close(); });
+            Assert.True(reported);
+            Assert.Equal("Partner Supplies", Find<TextBox>(form, "txtAccountName").Text);
             form.Close();
         }
 
