@@ -131,8 +131,9 @@ namespace Transaction_Email {
                 }
             }
             catch (Exception ex) {
-                // Failures are only logged; the user sees no message.
+                // The reference is left as it was.
                 Errors.WriteLog("Error in frmMapMessage.LookupAcount: " + ex.Message, Errors.eTraceLevel.eError);
+                MessageBox.Show("Unable to display the account list. See the application log for further details.");
             }
         }
 
@@ -299,6 +300,7 @@ namespace Transaction_Email {
             if (childDlg != null && childDlg.ShowDialog() == DialogResult.OK) {
                 dgvLines.Refresh();
             }
+            childDlg.Dispose();
         }
 
         private void lblViewOrder_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {

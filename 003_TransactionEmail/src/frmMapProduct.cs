@@ -136,7 +136,8 @@ namespace Transaction_Email
         private void GetNominalDescription()
         {
             SageMap clsMap = SageMapFactory.GetInstance(_config);     
-            int position = currencyManger == null ? 0 : currencyManger.Position;
+            // Before the binding manager exists, the line the dialog opens at is the current one.
+            int position = currencyManger == null ? _startIndex : currencyManger.Position;
          
             if (clsMap.GetNominal(_transactionDetails.Lines.Item(position).SageNLCode))
             {
@@ -177,8 +178,11 @@ namespace Transaction_Email
                 txtSageWeight.Text = string.Empty;
                 txtSageUnitOfSale.Text = string.Empty;
             }
-            // Prices are looked up only for a mapped code. With no code, the band stays empty and
-            // the plain price labels are used.
+            // Prices are looked up only for a mapped code. With no code, the price boxes are
+            // emptied, the band stays empty and the plain price labels are used.
+            txtSageUnitPrice.Text = string.Empty;
+            txtConvertedPrice.Text = string.Empty;
+            txtSageFreeStock.Text = string.Empty;
             if (txtProductCode.Text != string.Empty)
             {
                 if (_transactionDetails.TransactionType == Sage.Data.Tmail.Enums.eMsgTypeID.eMsgSalesOrder)
@@ -186,7 +190,7 @@ namespace Transaction_Email
                     clsMap.GetCustomer(_transactionDetails.Buyer.SageCode);
                     txtSageUnitPrice.Text = clsMap.Customer.GetProductSalePrice(clsMap.Product, false, _transactionDetails.Header.TransactionCurrency, out strPriceListBand).ToString();
                     txtConvertedPrice.Text = clsMap.Customer.GetProductSalePrice(clsMap.Product, _transactionDetails.ForeignCurrency, _transactionDetails.Header.TransactionCurrency, out strPriceListBand).ToString();
-                    txtSageFreeStock.Text = string.Format("{0:c}", clsMap.Product.QuantityFreeStock);
+                    txtSageFreeStock.Text = string.Format("{0:n}", clsMap.Product.QuantityFreeStock);
                 }
                 else
                 {

@@ -295,6 +295,7 @@ namespace Transaction_Email
             var memo = new frmMapViewMemo(memoTxt);
             // Shown modally, so this form waits until the memo window is closed.
             memo.ShowDialog();
+            memo.Dispose();
         }
 
         #region Windows Designer Managed Code

@@ -53,6 +53,7 @@ namespace TransactionEmail.Tests
                 Assert.Equal("Silver", Find<TextBox>(dialog, "txtProductColour").Text);
                 Click(dialog, "btnNextLine");
                 Click(dialog, "btnNextLine");
+                Assert.Equal("", Find<TextBox>(dialog, "txtSageUnitPrice").Text);
                 Drive(() => Click(dialog, "btnLookupProduct"), pick => Pick(pick, "FIT"));
                 Assert.Equal("FIT", Find<TextBox>(dialog, "txtProductCode").Text);
                 Assert.Equal("Fitting service, per hour", Find<TextBox>(dialog, "txtSageDescription").Text);
@@ -71,8 +72,11 @@ namespace TransactionEmail.Tests
             frmMapMessage form = Open(record);
             DataGridView lines = Find<DataGridView>(form, "dgvLines");
             MsgTransactionLine paper = ((System.Collections.Generic.List<MsgTransactionLine>)lines.DataSource)[1];
+            // Line 1 was matched to a nominal code before; the paper line has none yet.
+            ((System.Collections.Generic.List<MsgTransactionLine>)lines.DataSource)[0].SageNLCode = "5000";
             Drive(() => Handler(form, "dgvLines_CellContentClick", new DataGridViewCellEventArgs(lines.Columns["colOptions"].Index, 1)), dialog =>
             {
+                Assert.Equal("", Find<TextBox>(dialog, "txtNominalName").Text);
                 Drive(() => Click(dialog, "btnLookupNominal"), pick => Pick(pick, "7500"));
                 Assert.Equal("Office costs", Find<TextBox>(dialog, "txtNominalName").Text);
                 Assert.Equal(2, Find<ComboBox>(dialog, "cboTaxCodes").Items.Count);
