@@ -852,8 +852,10 @@ namespace Transaction_Email
         private bool ConfigureEmail()
         {
             frmOutlookSetup frmOutlookSetup = new frmOutlookSetup(_config);
+            DialogResult result = frmOutlookSetup.ShowDialog();
+            frmOutlookSetup.Dispose();
 
-            if (frmOutlookSetup.ShowDialog() == DialogResult.OK)
+            if (result == DialogResult.OK)
             {
                 this.BindData();
                 return true;
@@ -868,8 +870,10 @@ namespace Transaction_Email
         private bool ConfigureFolders()
         {
             frmFolderSetup frmConfigFolder = new frmFolderSetup(_config);
+            DialogResult result = frmConfigFolder.ShowDialog();
+            frmConfigFolder.Dispose();
 
-            if (frmConfigFolder.ShowDialog() == DialogResult.OK)
+            if (result == DialogResult.OK)
             {
                 this.BindData();
                 return true;

@@ -415,6 +415,7 @@ namespace Transaction_Email
 					{
 						// user is trying to select a folder with the wrong type of item (not mail)
 						MessageBox.Show("Please select a mail folder only.");
+						objOutlook.Dispose();
 						return;
 					}
 				}
