@@ -155,9 +155,7 @@ namespace Transaction_Email
             try
             {
                 bool IsCloseRequested = false;
-                object lockObject = _closeRequestedLock;
-
-                lock (lockObject)
+                lock (_closeRequestedLock)
                 {
                     IsCloseRequested = _closeRequested;
                 }
@@ -635,8 +633,8 @@ namespace Transaction_Email
             //Save the start up position of the form / splitter.
             // A minimised window's bounds are those of its icon, so the bounds it is restored to are kept instead.
             Rectangle bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.Bounds;
-            _config.WinPosLeft = (long)bounds.Left;
-            _config.WinPosTop = (long)bounds.Top;
+            _config.WinPosLeft = bounds.Left;
+            _config.WinPosTop = bounds.Top;
             _config.WinPosWidth = bounds.Width;
             _config.WinPosHeight = bounds.Height;
             _config.WinPosHorizontalSplit = this.splitDetails.SplitterDistance;

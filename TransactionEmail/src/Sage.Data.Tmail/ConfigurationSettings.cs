@@ -148,8 +148,8 @@ namespace Sage.Data.Tmail
         /// <summary>ActionOnRetrieval under the folder set-up's type.</summary>
         public OnImportAction ImportActionOnRetrieval
         {
-            get { return (OnImportAction)(int)ActionOnRetrieval; }
-            set { ActionOnRetrieval = (OnRetrievalAction)(int)value; }
+            get { return (OnImportAction)ActionOnRetrieval; }
+            set { ActionOnRetrieval = (OnRetrievalAction)value; }
         }
         public string ImportFolder { get { return Get("ImportFolder"); } set { Set("ImportFolder", value); } }
         public string ImportMoveToFolder { get { return Get("ImportMoveToFolder"); } set { Set("ImportMoveToFolder", value); } }
