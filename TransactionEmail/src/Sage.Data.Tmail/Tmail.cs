@@ -71,9 +71,9 @@ namespace Sage.Data.Tmail
         {
             public MessageDataTable() : base("Message", "MsgID")
             {
-                AddColumn("Location", typeof(int), 1);
-                AddColumn("Status", typeof(int), 1);
-                AddColumn("MessageType", typeof(int), 1);
+                AddColumn("Location", typeof(int), (int)Enums.eLocation.Inbox);
+                AddColumn("Status", typeof(int), (int)Enums.eStatus.Pending);
+                AddColumn("MessageType", typeof(int), (int)Enums.eMsgTypeID.Order);
                 AddColumn("IsUnRead", typeof(bool), true);
                 AddColumn("MessageDate", typeof(DateTime));
                 foreach (string name in new string[] { "Subject", "FromAddress", "FromResolved", "ToAddress", "ReplyTo", "Body",
