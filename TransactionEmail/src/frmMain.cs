@@ -591,14 +591,14 @@ namespace Transaction_Email
                 // is kept.
                 if ((_config.WinPosHorizontalSplit > 0) && (_config.WinPosWidth > 0))
                 {
-                    var WA = SystemInformation.PrimaryMonitorSize;
+                    var screenSize = SystemInformation.PrimaryMonitorSize;
                     //ensure that the Location is somewhere within the Primary Monitor
-                    if (_config.WinPosLeft > WA.Width) { _config.WinPosLeft = 0; }
-                    if (_config.WinPosTop > WA.Height) { _config.WinPosTop = 0; }
+                    if (_config.WinPosLeft > screenSize.Width) { _config.WinPosLeft = 0; }
+                    if (_config.WinPosTop > screenSize.Height) { _config.WinPosTop = 0; }
                     this.Location = new Point((int)_config.WinPosLeft, (int)_config.WinPosTop);
                     // and resize if would hang off right or bottom of screen
-                    if ((_config.WinPosLeft + _config.WinPosWidth) > WA.Width) { _config.WinPosWidth = WA.Width - _config.WinPosLeft; }
-                    if ((_config.WinPosTop + _config.WinPosHeight) > WA.Height) { _config.WinPosHeight = WA.Height - _config.WinPosTop; }
+                    if ((_config.WinPosLeft + _config.WinPosWidth) > screenSize.Width) { _config.WinPosWidth = screenSize.Width - _config.WinPosLeft; }
+                    if ((_config.WinPosTop + _config.WinPosHeight) > screenSize.Height) { _config.WinPosHeight = screenSize.Height - _config.WinPosTop; }
                     this.Size = new Size((int)_config.WinPosWidth, (int)_config.WinPosHeight);
                     // A horizontal split taller than the panel is reset to half the panel height.
                     if (_config.WinPosHorizontalSplit > splitDetails.Height) { _config.WinPosHorizontalSplit = splitDetails.Height / 2; }
@@ -1007,11 +1007,11 @@ namespace Transaction_Email
 
         private void dgvMessages_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            bool isRead = false;
+            bool isUnread = false;
             // This is the bound IsUnRead value, so true means unread and the row is drawn bold.
             // Text that cannot be parsed as a bool draws regular.
-            bool.TryParse(dgvMessages.Rows[e.RowIndex].Cells["colUnread"].Value.ToString(), out isRead);
-            if (isRead)
+            bool.TryParse(dgvMessages.Rows[e.RowIndex].Cells["colUnread"].Value.ToString(), out isUnread);
+            if (isUnread)
             {
                 e.CellStyle.Font = new Font(this.Font, FontStyle.Bold);
             }

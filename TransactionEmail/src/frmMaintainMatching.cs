@@ -138,10 +138,10 @@ namespace Transaction_Email
                 frmMapPickItem pickItem = new frmMapPickItem(this._config.AccountsLocation);
                 // The current code is passed in so the picker can start from it. An empty result
                 // means no pick, and the field is left as it was.
-                string customerCode = pickItem.PickItem(mapItemType, AccountRef.Text);
-                if (customerCode != String.Empty) 
+                string accountCode = pickItem.PickItem(mapItemType, AccountRef.Text);
+                if (accountCode != String.Empty) 
                 {
-                    AccountRef.Text = customerCode;
+                    AccountRef.Text = accountCode;
                 }
             }
             catch (Exception ex)
@@ -359,8 +359,8 @@ namespace Transaction_Email
             {
                 // Supplier product matches are removed before the parent row. A failure here
                 // returns before the parent is touched.
-                SupplierProdMappingTableAdapter cpa = new SupplierProdMappingTableAdapterExtender(connection);
-                cpa.DeleteBySupplierCode(txtSageAccRef.Text);
+                SupplierProdMappingTableAdapter spa = new SupplierProdMappingTableAdapterExtender(connection);
+                spa.DeleteBySupplierCode(txtSageAccRef.Text);
             }
             catch (Exception ex)
             {
@@ -414,7 +414,7 @@ namespace Transaction_Email
 
         private void frmMaintainMatching_Load(object sender, System.EventArgs e)
         {
-            string customer;
+            string trader;
             //Customer Only
             if (_mapType == Enums.eMapType.Customer)
             {
@@ -422,16 +422,16 @@ namespace Transaction_Email
                 // The nominal panel is hidden for customers. The form shrinks by its height so no
                 // blank band is left above the bottom buttons.
                 this.Height = this.Height - pnlNominalMatch.Height;
-                customer = "Customer";
+                trader = "Customer";
             }
             else
             {
-                customer = "Supplier";
+                trader = "Supplier";
             }
             // The designer text carries a %%TRADER%% placeholder, which is filled with "Customer"
             // or "Supplier" here.
-            this.lblHeader1.Text = this.lblHeader1.Text.Replace("%%TRADER%%", customer);
-            this.lblInstruction2.Text = this.lblInstruction2.Text.Replace("%%TRADER%%", customer);
+            this.lblHeader1.Text = this.lblHeader1.Text.Replace("%%TRADER%%", trader);
+            this.lblInstruction2.Text = this.lblInstruction2.Text.Replace("%%TRADER%%", trader);
         }
 
         private void btnLookupNominal_Click(object sender, System.EventArgs e)
@@ -488,15 +488,15 @@ namespace Transaction_Email
             // Show details of the selected Sage Account
             if (this.txtSageAccRef.Text == String.Empty) return;
 
-            // Setup Customer Id
-            Enums.eMsgTypeID customerID;
+            // Setup message type
+            Enums.eMsgTypeID messageType;
             // The view form takes a message type rather than a map type, so the value is
             // translated here.
-            if (_mapType == Enums.eMapType.Customer) customerID = Enums.eMsgTypeID.Customer;
-            else customerID = Enums.eMsgTypeID.Supplier;
+            if (_mapType == Enums.eMapType.Customer) messageType = Enums.eMsgTypeID.Customer;
+            else messageType = Enums.eMsgTypeID.Supplier;
 
             frmMapViewAccount formView = new
-                frmMapViewAccount(this.txtSageAccRef.Text, customerID, this._config);
+                frmMapViewAccount(this.txtSageAccRef.Text, messageType, this._config);
             formView.ShowDialog();
         }
 

@@ -304,8 +304,8 @@ namespace Transaction_Email {
         }
 
         private void lblViewOrder_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            var ara = new frmMapViewItemDetails(_transactionDetails);
-            ara.ShowDialog();
+            var dlg = new frmMapViewItemDetails(_transactionDetails);
+            dlg.ShowDialog();
         }
 
         private void llbViewAccount_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {

@@ -79,7 +79,7 @@ namespace Transaction_Email
 
 		private void GetPriceDetails()
 		{
-			string msg = string.Empty;
+			string priceBand = string.Empty;
 			double _sagePrice, _sageSalePrice, _diff = 0.0;
 
 			Sage.Business.SDO.SageMap _actSage = new Sage.Business.SDO.SageMap(_config);
@@ -89,24 +89,24 @@ namespace Transaction_Email
 			if (_transactionDetails.TransactionType == Sage.Data.Tmail.Enums.eMsgTypeID.TMAILID_INVOICE)
 			{
 				_actSage.GetSupplier(_transactionDetails.Supplier.SageCode);
-				_sagePrice = _actSage.Product.GetProductCostPrice(_actSage.Supplier, _transactionDetails.ForeignCurrency, _transactionDetails.Header.TransactionCurrency, out msg);
+				_sagePrice = _actSage.Product.GetProductCostPrice(_actSage.Supplier, _transactionDetails.ForeignCurrency, _transactionDetails.Header.TransactionCurrency, out priceBand);
 				// Passing false as the foreign flag gives the comparison price shown in
 				// pnlForeign, which is visible only for foreign-currency messages.
-				_sageSalePrice = _actSage.Product.GetProductCostPrice(_actSage.Supplier, false, _transactionDetails.Header.TransactionCurrency, out msg);
+				_sageSalePrice = _actSage.Product.GetProductCostPrice(_actSage.Supplier, false, _transactionDetails.Header.TransactionCurrency, out priceBand);
 			}
 			else
 			{
 				_actSage.GetCustomer(_transactionDetails.Buyer.SageCode);
-				_sagePrice = _actSage.Customer.GetProductSalePrice(_actSage.Product, _transactionDetails.ForeignCurrency, _transactionDetails.Header.TransactionCurrency, out msg);
-				_sageSalePrice = _actSage.Customer.GetProductSalePrice(_actSage.Product, false, _transactionDetails.Header.TransactionCurrency, out msg);
+				_sagePrice = _actSage.Customer.GetProductSalePrice(_actSage.Product, _transactionDetails.ForeignCurrency, _transactionDetails.Header.TransactionCurrency, out priceBand);
+				_sageSalePrice = _actSage.Customer.GetProductSalePrice(_actSage.Product, false, _transactionDetails.Header.TransactionCurrency, out priceBand);
 
-				// msg holds the value from the second call only, so the label follows that call;
+				// priceBand holds the value from the second call only, so the label follows that call;
 				// any other value leaves the designer text "Sale/Cost Price".
-				if(msg == "S")
+				if(priceBand == "S")
 				{
 					lblSalePrice.Text = "Special Sale Price";
 				}
-				else if(msg == "C")
+				else if(priceBand == "C")
 				{
 					lblSalePrice.Text = "Price List Price";
 				}

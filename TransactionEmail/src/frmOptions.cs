@@ -485,12 +485,12 @@ namespace Transaction_Email
                 ((Control)p).Visible = false;
             }
 
-            Control[] pNames = this.pnlAllPages.Controls.Find("pnlPage" + Convert.ToString(Page), false);
+            Control[] pages = this.pnlAllPages.Controls.Find("pnlPage" + Convert.ToString(Page), false);
 
-            if (pNames.Length > 0)
+            if (pages.Length > 0)
             {
-                pNames[0].Visible = true;
-                this.lblLocation.Text = pNames[0].Tag.ToString();
+                pages[0].Visible = true;
+                this.lblLocation.Text = pages[0].Tag.ToString();
             }
 
         }

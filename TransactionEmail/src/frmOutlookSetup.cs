@@ -17,7 +17,7 @@ namespace Transaction_Email
 		private SortedList		_pages;
 		private int				_currentPage;
 		private ConfigurationSettings _config;
-		private string			_mAPIProfile;
+		private string			_mapiProfile;
 		private string			_mailFolder;
 		private string			_mailFolderID;
 		private string			_moveToFolder;
@@ -453,7 +453,7 @@ namespace Transaction_Email
 		private void StoreCurrentSettings()
 		{
 			// MAPIPassword is not saved here, so Cancel does not restore it.
-			_mAPIProfile			= _config.MAPIProfile;
+			_mapiProfile			= _config.MAPIProfile;
 			_mailFolder				= _config.MailFolder;
 			_mailFolderID			= _config.MailFolderID;
 			_nonXMLWarn				= _config.WarnIfNonXMLInProfile;
@@ -467,7 +467,7 @@ namespace Transaction_Email
 		/// </summary>
 		private void RecoverConfiguration()
 		{
-			_config.MAPIProfile				= _mAPIProfile;
+			_config.MAPIProfile				= _mapiProfile;
 			_config.MailFolder				= _mailFolder;
 			_config.MailFolderID			= _mailFolderID;
 			_config.WarnIfNonXMLInProfile	= _nonXMLWarn;

@@ -136,12 +136,12 @@ namespace Sage.PI.Client.Implementations
                     try
                     {
                         // If the required header isn't found then an exception should be raised
-                        var headerExists = response.Headers.GetValues(requiredHeader);
+                        var headerValues = response.Headers.GetValues(requiredHeader);
 
                         // Set the value of the required header if it was found in the response header list
-                        if (!string.IsNullOrEmpty(headerExists?.FirstOrDefault()))
+                        if (!string.IsNullOrEmpty(headerValues?.FirstOrDefault()))
                         {
-                            result.SetRequiredHeaderValue(requiredHeader, headerExists.FirstOrDefault());
+                            result.SetRequiredHeaderValue(requiredHeader, headerValues.FirstOrDefault());
                         }
                     }
                     catch (InvalidOperationException ex)
@@ -274,9 +274,9 @@ namespace Sage.PI.Client.Implementations
         {
             // Attempt to deserialize the response (if any) regardless of status code.
             T result = default(T);
-            IEnumerable<string> headersExists;
+            IEnumerable<string> headerValues;
             // Rotate key if required.
-            if (rotateKeyIfRequired && response.Headers.TryGetValues("X-rotate-key", out headersExists)) {
+            if (rotateKeyIfRequired && response.Headers.TryGetValues("X-rotate-key", out headerValues)) {
                 await RotateKey();
             }
             string responseBody = await response.Content.ReadAsStringAsync();
